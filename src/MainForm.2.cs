@@ -9,10 +9,9 @@ using Microsoft.Win32;
 using Wrap;
 using LoaderDoc;
 using VGX_Dialog;
-using Wrap.Data;
-using AxGRPVGLDRLib;
 using J1_Editor.FormSource.ConnectionForm;
-using Wrap.Editor.Connection;
+using J1_Editor.FormSource.RealTimeTrace;
+using J1_Editor.Execute.Operation.TrialRun;
 
 namespace J1_Editor
 {

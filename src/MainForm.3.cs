@@ -7,6 +7,10 @@ using System.Runtime.InteropServices;		//文字列変換(string<->char*)
 using System.IO;
 using Operability;
 using VGX_Dialog;
+using Wrap;
+using J1_Editor.Resource;
+using J1_Editor.FormSource.Communication;
+using J1_Editor.Execute.Operation.TrialRun;
 
 namespace J1_Editor
 {

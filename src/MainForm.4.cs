@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using J1_Editor.FormSource.MainForm;
-using J1_Editor.FormSource.MainForm.ViewObject;
-using J1_Editor.FormSource.FuncCodeForm;//その他の設定のために参照
-using J1_Editor.FormSource.RealTimeTraceForm;
 using J1_Editor.FormSource.ConnectionForm;
 using WeifenLuo.WinFormsUI.Docking;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
+using CsPcUI;
 
 namespace J1_Editor
 {

@@ -1,27 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Security.Principal;
-using J1_Editor.Execute.Init;
-using J1_Editor.Execute.Operation.FuncCode;
 using J1_Editor.Execute.Operation.TrialRun;
-using J1_Editor.Log;
-using J1_Editor.MBusLibrary;
-using J1_Editor.Windows.Option.FuncCode;
 using J1_Editor.Resource;
-using J1_Editor.Execute.Print;
-using J1_Editor.Data.Remocon;
-using J1_Editor.Windows.Main.ListEdit;
-using J1_Editor.Execute.Main;
-using J1_Editor.Windows.Main.StatusBar;
-using J1_Editor.Execute.Xml;
-using J1_Editor.Execute.InverterComm;
-using J1_Editor.Windows.Main.Connection;
 using WeifenLuo.WinFormsUI.Docking;
-using J1_Editor.Suite.Setting;
-using J1_Editor.Data;
-using J1_Editor.Windows.Main;
-using J1_Editor.Windows.Common;
-using J1_Editor.Execute.UpdateHelp;
 
 namespace J1_Editor
 {
@@ -1054,7 +1036,7 @@ namespace J1_Editor
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanel.Skin = dockPanelSkin1;
+            this.dockPanel.Theme = new PlainDockTheme(dockPanelSkin1);
             this.ToolTip.SetToolTip(this.dockPanel, resources.GetString("dockPanel.ToolTip"));
             // 
             // labelConnectStatus

@@ -1,5 +1,9 @@
 using System;
 using System.Windows.Forms;
+using J1_Editor.Execute.Operation.TrialRun;
+using J1_Editor.FormSource.Communication;
+using Operability;
+using LoaderDoc;
 
 namespace J1_Editor
 {
