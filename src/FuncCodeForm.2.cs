@@ -30,7 +30,7 @@ namespace J1_Editor
 		public string ModelName { get { return ""; } }
 
 		public int InitForm(int mode, bool bCustomizableOnly) { return -1; }
-		public bool Validate(bool flgDocSave) { return true; }
+		public new bool Validate(bool flgDocSave) { return true; }
 		public bool FileSaveToName() { return false; }
 		public void OverwriteSaveFuncCode(string path) { }
 		public int CreateNewWindow(FuncCodeForm source) { return -1; }

@@ -13,7 +13,7 @@ namespace J1_Editor
 
 		private static CIniReadCustom LoaderIni()
 		{
-			return new CIniReadCustom(Path.Combine(System.Windows.Forms.Application.StartupPath, "XLoader.ini"));
+			return new CIniReadCustom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XLoader.ini"));
 		}
 
 		/// <summary>Values of keys Prefix0, Prefix1, … of a section, up to the first missing one.</summary>

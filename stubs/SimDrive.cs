@@ -59,7 +59,7 @@ namespace J1_Editor
 
 		static SimDrive()
 		{
-			string dir = System.Windows.Forms.Application.StartupPath;
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			CIniReadCustom ini = new CIniReadCustom(Path.Combine(dir, "XLoader.ini"));
 			for (int i = 0; i < 2; i++)
 			{

@@ -104,7 +104,7 @@ namespace Wrap
 		/// </summary>
 		public static string DefinitionPath(string model)
 		{
-			string dir = System.Windows.Forms.Application.StartupPath;
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			string file = new CIniReadCustom(Path.Combine(dir, "XLoader.ini")).GetIniString(model, "File");
 			return file == "" ? "" : Path.Combine(dir, file.Replace('\\', Path.DirectorySeparatorChar));
 		}

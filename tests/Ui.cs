@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace J1_Editor.Tests
+{
+	/// <summary>
+	/// Drives the program's windows without a person: every modal dialog or message box that opens
+	/// while an action runs is handed to an answer, or closed, so none waits for a click.
+	/// </summary>
+	public static class Ui
+	{
+		/// <summary>Texts of the message boxes closed during the last <see cref="Run"/>.</summary>
+		public static readonly List<string> Messages = new List<string>();
+
+		/// <summary>
+		/// Runs <paramref name="action"/>; each modal form that opens meanwhile goes to
+		/// <paramref name="answer"/> (which fills it in and sets its DialogResult) or, without one,
+		/// is cancelled. A message box's text is kept in <see cref="Messages"/> and it is answered
+		/// with <paramref name="messageAnswer"/>.
+		/// </summary>
+		public static void Run(Action action, Action<Form> answer = null, DialogResult messageAnswer = DialogResult.OK)
+		{
+			Messages.Clear();
+			HashSet<Form> seen = new HashSet<Form>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in new List<Form>(OpenForms()))
+				{
+					if (!f.Visible || !f.Modal || seen.Contains(f))
+					{
+						continue;
+					}
+					seen.Add(f);
+					string text = MessageText(f);
+					if (text != null)
+					{
+						lock (Messages)
+						{
+							Messages.Add(text);
+						}
+						Close(f, messageAnswer);
+					}
+					else if (answer != null)
+					{
+						answer(f);
+					}
+					else
+					{
+						Close(f, DialogResult.Cancel);
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				action();
+				Pump(150);
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+		}
+
+		/// <summary>Lets the message loop run for a while.</summary>
+		public static void Pump(int milliseconds)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		/// <summary>Pumps until <paramref name="condition"/> holds or the time runs out.</summary>
+		public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (!condition())
+			{
+				if (DateTime.Now > end)
+				{
+					return false;
+				}
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			return true;
+		}
+
+		private static IEnumerable<Form> OpenForms()
+		{
+			lock (typeof(Application))
+			{
+				Form[] forms = new Form[Application.OpenForms.Count];
+				((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+				return forms;
+			}
+		}
+
+		private static void Close(Form f, DialogResult result)
+		{
+			Action close = () => { f.DialogResult = result; f.Close(); };
+			if (f.InvokeRequired)
+			{
+				f.BeginInvoke(close);
+			}
+			else
+			{
+				close();
+			}
+		}
+
+		/// <summary>The text of a message box, or null for any other form.</summary>
+		private static string MessageText(Form f)
+		{
+			if (f.GetType().Name != "MessageBoxForm")
+			{
+				return null;
+			}
+			FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+			return field != null ? (string)field.GetValue(f) : f.Text;
+		}
+	}
+}
