@@ -107,6 +107,13 @@ namespace J1_Editor
 			TrialRunGlobal.MainControlButton = TestOpr_ToolStripButton;
 			TrialRunGlobal.DockPanelRef = dockPanel;
 
+			m_toolBox.VisibleChanged += new EventHandler(CustomizableLogicToolBox_VisibleChanged);
+			// The dock layout that MainForm_FormClosing saved is restored.
+			if (File.Exists(CustomizableLogicToolBox.LayoutFilePath))
+			{
+				dockPanel.LoadFromXml(CustomizableLogicToolBox.LayoutFilePath, new WeifenLuo.WinFormsUI.Docking.DeserializeDockContent(GetDockContentFromPersistString));
+			}
+
 			funcCodeCollection.IniFileSwitchTargetCountry(cultureName, countryIndex);
 			RegionMenuItem_Get();
 

@@ -139,5 +139,25 @@ namespace J1_Editor
 				return 0;
 			}
 		}
+
+		/// <summary>The current station's clock.</summary>
+		public static int Loader_Func_DateTime_Get(out DateTime clock)
+		{
+			SimDrive d = SimDrive.ByNo(SimDrive.CurrentNo);
+			clock = d == null ? DateTime.Now : DateTime.Now + d.ClockOffset;
+			return d == null ? -1 : 0;
+		}
+
+		/// <summary>Sets the current station's clock.</summary>
+		public static int Loader_Func_DateTime_Set(DateTime clock)
+		{
+			SimDrive d = SimDrive.ByNo(SimDrive.CurrentNo);
+			if (d == null)
+			{
+				return -1;
+			}
+			d.ClockOffset = clock - DateTime.Now;
+			return 0;
+		}
 	}
 }

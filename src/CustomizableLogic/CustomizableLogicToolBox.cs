@@ -7,7 +7,7 @@ namespace J1_Editor
 	/// </summary>
 	public partial class CustomizableLogicToolBox : DockContent
 	{
-		public static string LayoutFilePath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "J1_Editor", "CstmLogicLayout.xml");
+		public static string LayoutFilePath = System.IO.Path.Combine(System.Windows.Forms.Application.LocalUserAppDataPath, "CstmLogicLayout.xml");
 
 		public void SwitchProject(CustomizableLogicForm form) { }
 
