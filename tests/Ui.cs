@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -94,6 +95,15 @@ namespace J1_Editor.Tests
 				System.Threading.Thread.Sleep(10);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// Answers an open or save file dialog (a Form under Mono) with <paramref name="path"/>.
+		/// </summary>
+		public static void AnswerFileDialog(Form dialog, string path)
+		{
+			dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+			dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
 		}
 
 		private static IEnumerable<Form> OpenForms()
