@@ -9,6 +9,14 @@ namespace J1_Editor
 	{
 		public static string LayoutFilePath = System.IO.Path.Combine(System.Windows.Forms.Application.LocalUserAppDataPath, "CstmLogicLayout.xml");
 
+		public CustomizableLogicToolBox()
+		{
+			// The panel's documents are MDI children (SystemMdi), so the tool box docks to a side.
+			DockAreas = DockAreas.DockLeft | DockAreas.DockRight | DockAreas.DockTop | DockAreas.DockBottom | DockAreas.Float;
+			ShowHint = DockState.DockRight;
+			HideOnClose = true;
+		}
+
 		public void SwitchProject(CustomizableLogicForm form) { }
 
 		protected override string GetPersistString()
