@@ -194,6 +194,9 @@ namespace J1_Editor
 			if (mdiClient != null)
 			{
 				mdiClient.ControlRemoved += new ControlEventHandler(MainForm_MDIClient_ControlRemoved);
+				// The dock panel fills the window; the MDI area is brought in front of it so the
+				// child windows show where the panel's clipping region is not honoured (Mono).
+				mdiClient.BringToFront();
 			}
 
 			// For a maximized start, the saved position is applied so that the window maximizes on
