@@ -110,11 +110,10 @@ namespace J1_Editor.Tests
 
 			Ui.Run(() => Field<ToolStripMenuItem>(form, "PageSetup_ToolStripMenuItem").PerformClick(), dialog =>
 			{
-				((System.Drawing.Printing.PageSettings)dialog.GetType().GetProperty("PageSettings")?.GetValue(dialog))?.ToString();
-				dialog.DialogResult = DialogResult.OK;
-				dialog.Close();
+				((RadioButton)dialog.Controls.Find("radio_landscape", true)[0]).Checked = true;
+				((Button)dialog.Controls.Find("button_ok", true)[0]).PerformClick();
 			});
-			Assert.NotNull(Field<System.Drawing.Printing.PageSettings>(form, "_pageSettings"));
+			Assert.True(Field<System.Drawing.Printing.PageSettings>(form, "_pageSettings").Landscape);
 			Stop(form);
 		}
 
