@@ -561,7 +561,7 @@ namespace J1_Editor {
 			// creating another.
 			foreach (Form child in this.MdiChildren)
 			{
-				if (child.GetType().FullName == "J1_Editor.DriveMonitorForm")
+				if (child.GetType().FullName == "J1_Editor.FormSource.DriveMonitor.DriveMonitorForm")
 				{
 					driveMonitorForm = (DriveMonitorForm)child;
 					child.Activate();

@@ -1,3 +1,5 @@
+using J1_Editor.Resource;
+
 namespace J1_Editor
 {
 	/// <summary>
@@ -5,6 +7,18 @@ namespace J1_Editor
 	/// </summary>
 	public static class CustomizableLogicFunc
 	{
-		public static bool IsAnyFormsInverterAccessOK() { return true; }
+		/// <summary>
+		/// Whether another window may talk to the drive: not while a customizable logic window
+		/// monitors it (then a warning is shown).
+		/// </summary>
+		public static bool IsAnyFormsInverterAccessOK()
+		{
+			if (CustomizableLogicForm.IsMonitoringFormExists())
+			{
+				Common.dispWarning(CustomizableLogicResources.Communicating_CustomizableLogic2);
+				return false;
+			}
+			return true;
+		}
 	}
 }
