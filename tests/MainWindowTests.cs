@@ -48,8 +48,8 @@ namespace J1_Editor.Tests
 				splash = Application.OpenForms.OfType<VGX_Dialog.Dialog_Opening>().Any();
 				form.Show();
 			});
-			Assert.True(splash);
-			Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<VGX_Dialog.Dialog_Opening>().Any()));
+			Assert.True(splash, "splash");
+			Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<VGX_Dialog.Dialog_Opening>().Any()), "splash gone");
 			Assert.True(Field<MenuStrip>(form, "menuStrip").Visible && Field<ToolStrip>(form, "ToolStrip").Visible);
 			form.Size = new Size(900, 600);
 			form.Location = new Point(30, 40);
@@ -66,55 +66,74 @@ namespace J1_Editor.Tests
 		public void StatusBarShowsThePolledStationsState()
 		{
 			MainForm form = Start();
-			Label online = Field<Label>(form, "label_OnlineStatus");
-			Assert.True(Ui.WaitFor(() => online.Text.EndsWith(Properties.Resources.Str_StateOnline)), online.Text);
-			Stop(form);
+			try
+			{
+				Label online = Field<Label>(form, "label_OnlineStatus");
+				Assert.True(Ui.WaitFor(() => online.Text.EndsWith(Properties.Resources.Str_StateOnline)), online.Text);
+			}
+			finally
+			{
+				Stop(form);
+			}
 		}
 
 		[Fact]
 		public void ConnectionCheckButtonTogglesPollingAndWarnsWhenTurnedOff()
 		{
 			MainForm form = Start();
-			ToolStripButton button = Field<ToolStripButton>(form, "ConnectedCheck_ToolStripButton");
-			Assert.True(button.Checked);
-			Ui.Run(() => button.PerformClick());
-			Assert.False(SimDrive.ConnectCheck);
-			Assert.Equal(new[] { Properties.Resources.WarnMsg_SelectNotConnectCheck }, Ui.Messages);
-			Ui.Run(() => button.PerformClick());
-			Assert.True(SimDrive.ConnectCheck);
-			Assert.Empty(Ui.Messages);
-			Stop(form);
+			try
+			{
+				ToolStripButton button = Field<ToolStripButton>(form, "ConnectedCheck_ToolStripButton");
+				Assert.True(button.Checked);
+				Ui.Run(() => button.PerformClick());
+				Assert.False(SimDrive.ConnectCheck);
+				Assert.Equal(new[] { Properties.Resources.WarnMsg_SelectNotConnectCheck }, Ui.Messages);
+				Ui.Run(() => button.PerformClick());
+				Assert.True(SimDrive.ConnectCheck);
+				Assert.Empty(Ui.Messages);
+			}
+			finally
+			{
+				Stop(form);
+			}
 		}
 
 		[Fact]
 		public void ViewWindowHelpAndPageSetupMenus()
 		{
 			MainForm form = Start();
-			Field<ToolStripMenuItem>(form, "Main_ToolStripMenuItem").PerformClick();
-			Assert.False(Field<ToolStrip>(form, "ToolStrip").Visible);
-			Field<ToolStripMenuItem>(form, "StatusBar_ToolStripMenuItem").PerformClick();
-			Assert.False(Field<StatusStrip>(form, "statusStrip").Visible);
-			Field<ToolStripMenuItem>(form, "StatusBar_ToolStripMenuItem").PerformClick();
-			Assert.True(Field<StatusStrip>(form, "statusStrip").Visible);
-
-			Form a = new Form { MdiParent = form, Text = "a" };
-			Form b = new Form { MdiParent = form, Text = "b" };
-			a.Show();
-			b.Show();
-			a.Location = b.Location = new Point(0, 0);
-			Field<ToolStripMenuItem>(form, "CasCadeToolStripMenuItem").PerformClick();
-			Assert.NotEqual(a.Location, b.Location);
-
-			Ui.Run(() => Field<ToolStripButton>(form, "Version_ToolStripButton").PerformClick());
-			Assert.Contains("File Version " + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(MainForm).Assembly.Location).FileVersion, Ui.Messages.Single());
-
-			Ui.Run(() => Field<ToolStripMenuItem>(form, "PageSetup_ToolStripMenuItem").PerformClick(), dialog =>
+			try
 			{
-				((RadioButton)dialog.Controls.Find("radio_landscape", true)[0]).Checked = true;
-				((Button)dialog.Controls.Find("button_ok", true)[0]).PerformClick();
-			});
-			Assert.True(Field<System.Drawing.Printing.PageSettings>(form, "_pageSettings").Landscape);
-			Stop(form);
+				Field<ToolStripMenuItem>(form, "Main_ToolStripMenuItem").PerformClick();
+				Assert.False(Field<ToolStrip>(form, "ToolStrip").Visible);
+				Field<ToolStripMenuItem>(form, "StatusBar_ToolStripMenuItem").PerformClick();
+				Assert.False(Field<StatusStrip>(form, "statusStrip").Visible);
+				Field<ToolStripMenuItem>(form, "StatusBar_ToolStripMenuItem").PerformClick();
+				Assert.True(Field<StatusStrip>(form, "statusStrip").Visible);
+
+				Ui.Run(() => Click(form, "PageSetup_ToolStripMenuItem_Click"), dialog =>
+				{
+					((RadioButton)dialog.Controls.Find("radio_landscape", true)[0]).Checked = true;
+					((Button)dialog.Controls.Find("button_ok", true)[0]).PerformClick();
+				});
+				Assert.True(Field<System.Drawing.Printing.PageSettings>(form, "_pageSettings").Landscape);
+
+				Form a = new Form { MdiParent = form, Text = "a" };
+				Form b = new Form { MdiParent = form, Text = "b" };
+				a.Show();
+				b.Show();
+				a.Location = b.Location = new Point(0, 0);
+				Field<ToolStripMenuItem>(form, "CasCadeToolStripMenuItem").PerformClick();
+				Assert.NotEqual(a.Location, b.Location);
+
+				Ui.Run(() => Field<ToolStripButton>(form, "Version_ToolStripButton").PerformClick());
+				Assert.Contains("File Version " + System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(MainForm).Assembly.Location).FileVersion, Ui.Messages.Single());
+
+			}
+			finally
+			{
+				Stop(form);
+			}
 		}
 
 		[Fact]
@@ -134,11 +153,17 @@ namespace J1_Editor.Tests
 			string path = Path.Combine(Path.GetTempPath(), "unknown.xyz");
 			File.WriteAllText(path, "x");
 			MainForm form = Start();
-			int children = form.MdiChildren.Length;
-			Ui.Run(() => Field<ToolStripButton>(form, "Open_ToolStripButton").PerformClick(), dialog => Ui.AnswerFileDialog(dialog, path));
-			Assert.Equal(new[] { Properties.Resources.WarnMsg_FileOpen }, Ui.Messages);
-			Assert.Equal(children, form.MdiChildren.Length);
-			Stop(form);
+			try
+			{
+				int children = form.MdiChildren.Length;
+				Ui.Run(() => Field<ToolStripButton>(form, "Open_ToolStripButton").PerformClick(), dialog => Ui.AnswerFileDialog(dialog, path));
+				Assert.Equal(new[] { Properties.Resources.WarnMsg_FileOpen }, Ui.Messages);
+				Assert.Equal(children, form.MdiChildren.Length);
+			}
+			finally
+			{
+				Stop(form);
+			}
 		}
 	}
 }
