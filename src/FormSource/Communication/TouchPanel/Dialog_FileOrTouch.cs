@@ -1,16 +1,14 @@
-using System.Windows.Forms;
+using VGX_Dialog;
 
 namespace J1_Editor.FormSource.Communication.TouchPanel
 {
 	/// <summary>
 	/// Makes a function code list new, from a file or from the touch panel.
 	/// </summary>
-	public partial class Dialog_FileOrTouch : Form
+	public partial class Dialog_FileOrTouch : Dialog_FileOrAmp
 	{
-		public int ButtonState { get; private set; } = -1;
-		public int ComboBox_INV_Target_index { get; private set; }
-
-		public void SetTargetInverterList(string[] list) { }
-		public void SetInvNum(int number) { }
+		public Dialog_FileOrTouch() : base(AmpOrTouch.Touch, null)
+		{
+		}
 	}
 }
