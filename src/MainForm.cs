@@ -883,7 +883,7 @@ namespace J1_Editor
 				}
 				// Files with no path or the .FN1 extension always go through the Save As dialog;
 				// other paths are overwritten in place.
-				if (funcCodeForm.SaveFilePath == "" || System.IO.Path.GetExtension(funcCodeForm.SaveFilePath).Equals(".FN1"))
+				if (funcCodeForm.SaveFilePath == "" || System.IO.Path.GetExtension(funcCodeForm.SaveFilePath).Equals(".FN1", StringComparison.OrdinalIgnoreCase))
 				{
 					if (funcCodeForm.FileSaveToName())
 					{
