@@ -9,7 +9,7 @@
 //   SetCodeValue(code, text)  checks and sets a value; false with a message when refused
 //   RefreshGrid()   redraws the shown rows from FuncCodes; OnRowFilled(row, code) may add to each row
 //   BuildTree()     rebuilds the group tree after the list or its user groups changed
-//   InitFromDrive(bCustomizableOnly)  InitForm's mode 2: fills FuncCodes, FileNamePath, NAmpNo's model
+//   InitFromDrive(bCustomizableOnly)  InitForm's mode 2 (FuncCodeForm.4.cs): fills FuncCodes and FileNamePath from drive NAmpNo
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -405,12 +405,12 @@ namespace J1_Editor
 			FIT_richTextBox_Comment.Text = Comment;
 		}
 
-		/// <summary>A list opened from a file goes into the main window's recent files.</summary>
+		/// <summary>A list opened from a file (not a backup) goes into the main window's recent files.</summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
 			global::J1_Editor.MainForm main = MdiParent as global::J1_Editor.MainForm;
-			if (main != null && SaveFilePath != "")
+			if (main != null && SaveFilePath != "" && !Path.GetExtension(SaveFilePath).Equals(".fbl", StringComparison.OrdinalIgnoreCase))
 			{
 				main.LatestFileSet(SaveFilePath);
 			}

@@ -12,6 +12,7 @@ namespace J1_Editor
 		/// <summary>InitForm's mode 2: reads the list from drive NAmpNo.</summary>
 		private int InitFromDrive(bool bCustomizableOnly)
 		{
+			// Reading from the drive is not written yet: answered as "model could not be read".
 			return (int)Err.err_Amp_Functin_Cancel;
 		}
 
