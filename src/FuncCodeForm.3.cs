@@ -35,16 +35,20 @@ namespace J1_Editor
 			LET_dataGridView.CellEndEdit += (s, e) => EndValueEdit();
 			LET_dataGridView.SelectionChanged += (s, e) => ShowSelected();
 			LET_dataGridView.CellMouseDown += LET_dataGridView_CellMouseDown;
+			LET_treeView_FuncCode.AfterSelect += (s, e) => ShowSelected();
 			LET_treeView_FuncCode.NodeMouseClick += LET_treeView_NodeMouseClick;
 			LET_treeView_FuncCode.BeforeLabelEdit += (s, e) => e.CancelEdit = UserGroupIndex(e.Node) < 0;
 			LET_treeView_FuncCode.AfterLabelEdit += LET_treeView_AfterLabelEdit;
+			// The menus take no focus, so a comment saved from them would miss Validating: each change is kept.
+			FIT_richTextBox_Comment.TextChanged += (s, e) => FIT_richTextBox_Comment_Validating(s, null);
 			FIT_comboBoxCurrentRaitingSwitch.Items.AddRange(texts.GetString("Str_RatingItems").Split('|'));
 			FIT_TabPage.Enter += (s, e) => FIT_comboBoxCurrentRaitingSwitch.SelectedIndex = Math.Min((int)FuncCodes.Values[RATING_CODE], FIT_comboBoxCurrentRaitingSwitch.Items.Count - 1);
 			FormClosed += (s, e) => NewFuncInfoDialog(true);
 			MarkErrors();
+			ShowSelected();
 		}
 
-		/// <summary>The selected codes, top first.</summary>
+		/// <summary>The selected codes, top first (null for a row ShowGroup is still filling).</summary>
 		private List<WrapFuncCode> SelectedCodes()
 		{
 			return LET_dataGridView.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => (WrapFuncCode)r.Tag).ToList();
@@ -343,7 +347,7 @@ namespace J1_Editor
 		public void PrintPreview(PageSettings pageSettings, PrinterSettings printerSettings)
 		{
 			using (PrintDocument document = ListDocument(pageSettings, printerSettings))
-			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document })
+			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document, Size = new Size(800, 600) })
 			{
 				dialog.ShowDialog(this);
 			}
