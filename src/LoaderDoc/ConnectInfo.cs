@@ -1,3 +1,5 @@
+using J1_Editor;
+
 namespace LoaderDoc
 {
 	/// <summary>
@@ -14,10 +16,25 @@ namespace LoaderDoc
 	/// </summary>
 	public class ConnectInfo
 	{
-		public CONNECTINF getConnectInfo(int stationNo)
+		/// <summary>
+		/// The link data of the station numbered <paramref name="stationNo"/>; its nID is 0 when the
+		/// library has no such station.
+		/// </summary>
+		public unsafe CONNECTINF getConnectInfo(int stationNo)
 		{
 			CONNECTINF info = new CONNECTINF();
 			info.nNo = stationNo;
+			int count = API.Loader_Com_StationCountGet();
+			for (int i = 0; i < count; i++)
+			{
+				int no, id;
+				bool check;
+				API.Loader_Com_StationInfoGet(i, &no, &id, &check);
+				if (no == stationNo)
+				{
+					info.nID = id;
+				}
+			}
 			return info;
 		}
 	}
