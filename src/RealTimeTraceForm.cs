@@ -31,8 +31,8 @@ namespace J1_Editor
 
 		private readonly ComponentResourceManager res = new ComponentResourceManager(typeof(RealTimeTraceForm));
 		private readonly PictureBox chart = new PictureBox();
-		private readonly ToolStripButton startButton = new ToolStripButton();
-		private readonly ToolStripButton stopButton = new ToolStripButton();
+		private readonly Button startButton = new Button();
+		private readonly Button stopButton = new Button();
 		private readonly Timer timer = new Timer();
 
 		private RtmWaveInfo info;
@@ -61,7 +61,11 @@ namespace J1_Editor
 			stopButton.Text = res.GetString("Stop");
 			stopButton.Enabled = false;
 			stopButton.Click += (s, e) => StopTrace();
-			ToolStrip tools = new ToolStrip(startButton, stopButton);
+			FlowLayoutPanel tools = new FlowLayoutPanel();
+			tools.Dock = DockStyle.Top;
+			tools.AutoSize = true;
+			tools.Controls.Add(startButton);
+			tools.Controls.Add(stopButton);
 			tools.Visible = mode == TRACE_MODE.RTM;
 			Controls.Add(chart);
 			Controls.Add(tools);
@@ -180,6 +184,7 @@ namespace J1_Editor
 			using (PrintPreviewDialog dlg = new PrintPreviewDialog())
 			{
 				dlg.Document = doc;
+				dlg.Size = new Size(800, 600);
 				dlg.ShowDialog(this);
 			}
 		}

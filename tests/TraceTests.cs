@@ -140,7 +140,7 @@ namespace J1_Editor.Tests
 			MainForm form = StartWithDrive();
 			Ui.Run(() => form.RealTimeTraceForm_Making(WriteTrace("live.rtm", RealTimeTraceForm.TRACE_MODE.RTM), RealTimeTraceForm.TRACE_MODE.RTM));
 			RealTimeTraceForm trace = Traces(form).Single();
-			ToolStripItem[] buttons = trace.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().ToArray();
+			Button[] buttons = trace.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ToArray();
 			buttons[0].PerformClick();
 			Assert.True(trace.GetTraceRunning());
 			drive.FreqRef = 15;
