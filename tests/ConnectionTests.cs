@@ -13,12 +13,16 @@ namespace J1_Editor.Tests
 	{
 		private readonly bool check = SimDrive.ConnectCheck, touchPanel = SimDrive.TouchPanel;
 		private readonly int interval = SimDrive.ConnectCheckInterval, current = SimDrive.CurrentNo;
+		private readonly List<bool> checks = SimDrive.Stations.ConvertAll(d => d.Check);
 		private readonly MainForm main = MainWindowTests.Start();
 
 		public void Dispose()
 		{
 			MainWindowTests.Stop(main);
-			SimDrive.Stations.ForEach(d => d.Check = true);
+			for (int i = 0; i < checks.Count; i++)
+			{
+				SimDrive.Stations[i].Check = checks[i];
+			}
 			SimDrive.ConnectCheck = check;
 			SimDrive.TouchPanel = touchPanel;
 			SimDrive.ConnectCheckInterval = interval;
