@@ -153,6 +153,7 @@ namespace J1_Editor
 					}
 				}
 			});
+			LET_label_CompParam_DifferentNum.Text = Compared.Count.ToString();
 			RefreshGrid();
 			string[] refused = codes.Where(WriteErrors.Contains).ToArray();
 			if (ret < 0)
@@ -223,16 +224,21 @@ namespace J1_Editor
 			get { return new[] { ATT_textBox_Capacity, ATT_textBox_Current, ATT_textBox_Voltage, ATT_textBox_Frequency, ATT_textBox_Number }; }
 		}
 
-		/// <summary>Offers the operations and fills the rated data from the list, ready to be typed over.</summary>
+		/// <summary>
+		/// First time: offers the operations and fills the rated data from the list, ready to be
+		/// typed over (later entries keep what was typed).
+		/// </summary>
 		private void ATT_tabPage_Enter(object sender, EventArgs e)
 		{
-			if (ATT_comboBox_OperationSelect.Items.Count == 0)
+			if (ATT_comboBox_OperationSelect.Items.Count > 0)
 			{
-				ATT_comboBox_OperationSelect.DropDownStyle = ComboBoxStyle.DropDownList;
-				ATT_comboBox_OperationSelect.Items.AddRange(new object[] { texts.GetString("Str_TuneStopped"), texts.GetString("Str_TuneRotating") });
-				ATT_comboBox_OperationSelect.SelectedIndex = 0;
+				return;
 			}
+			ATT_comboBox_OperationSelect.DropDownStyle = ComboBoxStyle.DropDownList;
+			ATT_comboBox_OperationSelect.Items.AddRange(new object[] { texts.GetString("Str_TuneStopped"), texts.GetString("Str_TuneRotating") });
+			ATT_comboBox_OperationSelect.SelectedIndex = 0;
 			ATT_textBox_ObjectMotor.Text = texts.GetString("Str_Motor1");
+			ATT_textBox_Motor.Text = "P";
 			TextBox[] boxes = RatedBoxes;
 			for (int i = 0; i < boxes.Length; i++)
 			{
@@ -283,7 +289,7 @@ namespace J1_Editor
 				WarnDrive(ret);
 				return;
 			}
-			ShowResults(ATT_FuncCodeName, ATT_CommColumn, ATT_BeforeTuningColumn, ATT_AfterTuningColumn, RatedCodes.Concat(TunedCodes).ToArray(), rated.Concat(tuned).ToArray());
+			ShowResults(ATT_FuncCodeName, ATT_CommColumn, ATT_BeforeTuningColumn, ATT_AfterTuningColumn, TunedCodes.Concat(RatedCodes).ToArray(), tuned.Concat(rated).ToArray());
 			ATT_textBox_ProcessingContent.Text = texts.GetString("Str_TuningDone");
 		}
 
@@ -321,10 +327,9 @@ namespace J1_Editor
 			ApplyResults(ATT_AfterTuningColumn);
 		}
 
+		/// <summary>The choice decides which inputs the speed is computed from.</summary>
 		private void SPD_radioButton_CheckedChanged(object sender, EventArgs e)
 		{
-			SPD_groupBox_Sheave.Enabled = SPD_radioButton_Sheave.Checked;
-			SPD_textBox_ElevatorConst.Enabled = SPD_radioButton_Elevator.Checked;
 			ShowSpeed();
 		}
 

@@ -27,6 +27,7 @@ namespace J1_Editor.Tests
 
 		public void Dispose()
 		{
+			MainSetting.Default.TouchPanelFlg = false;
 			Ui.Run(() => { main.Close(); main.Dispose(); }, messageAnswer: DialogResult.No);
 		}
 
