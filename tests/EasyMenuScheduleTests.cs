@@ -1,0 +1,159 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using J1_Editor.Execute.Operation.TrialRun;
+using J1_Editor.FormSource.EasyMenuForm;
+using Xunit;
+
+namespace J1_Editor.Tests
+{
+	public class EasyMenuScheduleTests
+	{
+		private static MainForm Start()
+		{
+			MainForm main = null;
+			Ui.Run(() => { main = new MainForm(); main.Show(); });
+			return main;
+		}
+
+		private static void Stop(MainForm main)
+		{
+			Ui.Run(() => { main.Close(); main.Dispose(); });
+		}
+
+		/// <summary>Clicks one of the main window's (private) toolbar buttons.</summary>
+		private static void Click(MainForm main, string button)
+		{
+			Ui.Run(() => ((ToolStripButton)typeof(MainForm).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick());
+		}
+
+		/// <summary>The table's rows, each as its cells joined by '|'.</summary>
+		private static List<string> Rows(ScheduleForm form)
+		{
+			DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+			return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+				.Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
+		}
+
+		private static string Write(string name, string text)
+		{
+			string path = Path.Combine(Path.GetTempPath(), name);
+			File.WriteAllText(path, text);
+			return path;
+		}
+
+		[Fact]
+		public void EasyMenuShowsAtStartOpensEachJobAndCanBeTurnedOff()
+		{
+			EasyMenuFormSettings settings = EasyMenuFormSettings.Default;
+			bool saved = settings.EasyMenu_Flg;
+			settings.EasyMenu_Flg = false;
+			MainForm main = Start();
+			try
+			{
+				EasyMenuForm menu = main.MdiChildren.OfType<EasyMenuForm>().Single();
+				Dictionary<string, string> opens = new Dictionary<string, string>
+				{
+					{ "scheduleButton", "ScheduleForm" },
+					{ "communicationButton", "CommunicationForm" },
+					{ "connectionButton", "ConnectionForm" },
+					{ "trialRunButton", "TrialRunMainControl" },
+					{ "funcCodeButton", "Dialog_FileOrAmp" },
+					{ "driveMonitorButton", "DriveMonitorForm" },
+					{ "logicButton", "CustomizableLogicStartupDialog" },
+					{ "traceBackButton", "RealTimeTraceForm" },
+				};
+				foreach (KeyValuePair<string, string> job in opens)
+				{
+					List<string> opened = new List<string>();
+					Ui.Run(() => ((Button)menu.Controls.Find(job.Key, true)[0]).PerformClick(),
+						answer: f => { opened.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; f.Close(); });
+					opened.AddRange(main.MdiChildren.Select(f => f.GetType().Name));
+					if (TrialRunGlobal.MainControlRef.Visible)
+					{
+						opened.Add("TrialRunMainControl");
+					}
+					Assert.True(opened.Contains(job.Value), job.Key + " opened " + string.Join(", ", opened));
+				}
+				((CheckBox)menu.Controls.Find("doNotShowCheckBox", true)[0]).Checked = true;
+			}
+			finally
+			{
+				Stop(main);
+			}
+			try
+			{
+				settings.Reload();
+				Assert.True(settings.EasyMenu_Flg);
+				main = Start();
+				Assert.Empty(main.MdiChildren.OfType<EasyMenuForm>());
+				Click(main, "EasyMenu_ToolStripButton");
+				Click(main, "EasyMenu_ToolStripButton");
+				Assert.Single(main.MdiChildren.OfType<EasyMenuForm>());
+				Stop(main);
+			}
+			finally
+			{
+				settings.EasyMenu_Flg = saved;
+				settings.Save();
+			}
+		}
+
+		[Fact]
+		public void ScheduleButtonGivesAnEmptyTableWhoseSavedRowsOpenAgain()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "j1-test-schedule.csv");
+			MainForm main = Start();
+			try
+			{
+				Click(main, "Schedule_ToolStripButton");
+				ScheduleForm schedule = main.MdiChildren.OfType<ScheduleForm>().Single();
+				Assert.Empty(Rows(schedule));
+				DataGridView grid = schedule.Controls.OfType<DataGridView>().Single();
+				grid.Rows.Add("0", "10.00", "FWD", "start, slowly");
+				grid.Rows.Add("30", "0.00", "STOP", "");
+				schedule.saveCSV(path);
+
+				// What File > Open does with a .csv: the schedule is tried first.
+				Assert.True(main.ScheduleForm_IsCorrect(path));
+				Ui.Run(() => main.ScheduleForm_Making(path));
+				ScheduleForm opened = main.MdiChildren.OfType<ScheduleForm>().Single(f => f != schedule);
+				Assert.Equal(new[] { "0|10.00|FWD|start, slowly", "30|0.00|STOP|" }, Rows(opened));
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void FileOpenOfATraceCsvDoesNotOpenASchedule()
+		{
+			string path = Write("j1-test-trace.csv", "J1 trace RTM\n0,0.00,0.0,0\n");
+			MainForm main = Start();
+			try
+			{
+				Assert.False(main.ScheduleForm_IsCorrect(path));
+				Assert.Empty(main.MdiChildren.OfType<ScheduleForm>());
+			}
+			finally
+			{
+				Stop(main);
+			}
+		}
+
+		[Fact]
+		public void ReadCsvLoadsOnlyAFileNamedASchedule()
+		{
+			ScheduleForm form = new ScheduleForm();
+			Assert.True(form.readCSV(Write("j1-test-schedule.csv", "J1 schedule\n5,20,REV,a\n")));
+			Assert.Equal(new[] { "5|20|REV|a" }, Rows(form));
+			Assert.False(form.readCSV(Write("j1-test-other.csv", "Time (s),Frequency (Hz),Direction,Comment\n1,2,FWD,b\n")));
+			Assert.False(form.readCSV(Write("j1-test-empty.csv", "")));
+			Assert.Equal(new[] { "5|20|REV|a" }, Rows(form));
+			form.Dispose();
+		}
+	}
+}
