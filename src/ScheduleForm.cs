@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -33,6 +34,7 @@ namespace J1_Editor
 
 			Controls.Add(grid);
 			Controls.Add(toolStrip);
+			ClientSize = new Size(470, 300);
 			resources.ApplyResources(this, "$this");
 		}
 
