@@ -24,9 +24,10 @@ namespace J1_Editor.Tests
 		}
 
 		/// <summary>Clicks one of the main window's (private) toolbar buttons.</summary>
-		private static void Click(MainForm main, string button)
+		private static void Click(MainForm main, string button, string path = null)
 		{
-			Ui.Run(() => ((ToolStripButton)typeof(MainForm).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick());
+			Ui.Run(() => ((ToolStripButton)typeof(MainForm).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick(),
+				answer: path == null ? null : (System.Action<Form>)(f => Ui.AnswerFileDialog(f, path)));
 		}
 
 		/// <summary>The table's rows, each as its cells joined by '|'.</summary>
@@ -105,6 +106,7 @@ namespace J1_Editor.Tests
 		public void ScheduleButtonGivesAnEmptyTableWhoseSavedRowsOpenAgain()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "j1-test-schedule.csv");
+			File.Delete(path);
 			MainForm main = Start();
 			try
 			{
@@ -114,11 +116,8 @@ namespace J1_Editor.Tests
 				DataGridView grid = schedule.Controls.OfType<DataGridView>().Single();
 				grid.Rows.Add("0", "10.00", "FWD", "start, slowly");
 				grid.Rows.Add("30", "0.00", "STOP", "");
-				schedule.saveCSV(path);
-
-				// What File > Open does with a .csv: the schedule is tried first.
-				Assert.True(main.ScheduleForm_IsCorrect(path));
-				Ui.Run(() => main.ScheduleForm_Making(path));
+				Ui.Run(() => schedule.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick(), answer: f => Ui.AnswerFileDialog(f, path));
+				Click(main, "Open_ToolStripButton", path);
 				ScheduleForm opened = main.MdiChildren.OfType<ScheduleForm>().Single(f => f != schedule);
 				Assert.Equal(new[] { "0|10.00|FWD|start, slowly", "30|0.00|STOP|" }, Rows(opened));
 			}
@@ -135,7 +134,7 @@ namespace J1_Editor.Tests
 			MainForm main = Start();
 			try
 			{
-				Assert.False(main.ScheduleForm_IsCorrect(path));
+				Click(main, "Open_ToolStripButton", path);
 				Assert.Empty(main.MdiChildren.OfType<ScheduleForm>());
 			}
 			finally
