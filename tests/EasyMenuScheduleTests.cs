@@ -48,58 +48,75 @@ namespace J1_Editor.Tests
 		[Fact]
 		public void EasyMenuShowsAtStartOpensEachJobAndCanBeTurnedOff()
 		{
+			Dictionary<string, string> opens = new Dictionary<string, string>
+			{
+				{ "scheduleButton", "ScheduleForm" },
+				{ "communicationButton", "CommunicationForm" },
+				{ "connectionButton", "ConnectionForm" },
+				{ "trialRunButton", "TrialRunMainControl" },
+				{ "funcCodeButton", "Dialog_FileOrAmp" },
+				{ "driveMonitorButton", "DriveMonitorForm" },
+				{ "logicButton", "CustomizableLogicStartupDialog" },
+				{ "traceBackButton", "RealTimeTraceForm" },
+			};
+			List<string> missed = new List<string>();
 			EasyMenuFormSettings settings = EasyMenuFormSettings.Default;
 			bool saved = settings.EasyMenu_Flg;
-			settings.EasyMenu_Flg = false;
-			MainForm main = Start();
 			try
 			{
-				EasyMenuForm menu = main.MdiChildren.OfType<EasyMenuForm>().Single();
-				Dictionary<string, string> opens = new Dictionary<string, string>
+				settings.EasyMenu_Flg = false;
+				MainForm main = Start();
+				try
 				{
-					{ "scheduleButton", "ScheduleForm" },
-					{ "communicationButton", "CommunicationForm" },
-					{ "connectionButton", "ConnectionForm" },
-					{ "trialRunButton", "TrialRunMainControl" },
-					{ "funcCodeButton", "Dialog_FileOrAmp" },
-					{ "driveMonitorButton", "DriveMonitorForm" },
-					{ "logicButton", "CustomizableLogicStartupDialog" },
-					{ "traceBackButton", "RealTimeTraceForm" },
-				};
-				foreach (KeyValuePair<string, string> job in opens)
-				{
-					List<string> opened = new List<string>();
-					Ui.Run(() => ((Button)menu.Controls.Find(job.Key, true)[0]).PerformClick(),
-						answer: f => { opened.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; f.Close(); });
-					opened.AddRange(main.MdiChildren.Select(f => f.GetType().Name));
-					if (TrialRunGlobal.MainControlRef.Visible)
+					EasyMenuForm menu = main.MdiChildren.OfType<EasyMenuForm>().Single();
+					foreach (KeyValuePair<string, string> job in opens)
 					{
-						opened.Add("TrialRunMainControl");
+						List<string> opened = new List<string>();
+						Ui.Run(() => ((Button)menu.Controls.Find(job.Key, true)[0]).PerformClick(),
+							answer: f =>
+							{
+								// The trace-back asks for the drive's model when it is not known.
+								opened.Add(f.GetType().Name);
+								f.DialogResult = f.GetType().Name == "Dialog_InvSelect" ? DialogResult.OK : DialogResult.Cancel;
+								f.Close();
+							});
+						opened.AddRange(main.MdiChildren.Select(f => f.GetType().Name));
+						if (TrialRunGlobal.MainControlRef.Visible)
+						{
+							opened.Add("TrialRunMainControl");
+						}
+						if (!opened.Contains(job.Value))
+						{
+							missed.Add(job.Key + " opened " + string.Join(", ", opened));
+						}
 					}
-					Assert.True(opened.Contains(job.Value), job.Key + " opened " + string.Join(", ", opened));
+					((CheckBox)menu.Controls.Find("doNotShowCheckBox", true)[0]).Checked = true;
 				}
-				((CheckBox)menu.Controls.Find("doNotShowCheckBox", true)[0]).Checked = true;
-			}
-			finally
-			{
-				Stop(main);
-			}
-			try
-			{
+				finally
+				{
+					Stop(main);
+				}
 				settings.Reload();
 				Assert.True(settings.EasyMenu_Flg);
 				main = Start();
-				Assert.Empty(main.MdiChildren.OfType<EasyMenuForm>());
-				Click(main, "EasyMenu_ToolStripButton");
-				Click(main, "EasyMenu_ToolStripButton");
-				Assert.Single(main.MdiChildren.OfType<EasyMenuForm>());
-				Stop(main);
+				try
+				{
+					Assert.Empty(main.MdiChildren.OfType<EasyMenuForm>());
+					Click(main, "EasyMenu_ToolStripButton");
+					Click(main, "EasyMenu_ToolStripButton");
+					Assert.Single(main.MdiChildren.OfType<EasyMenuForm>());
+				}
+				finally
+				{
+					Stop(main);
+				}
 			}
 			finally
 			{
 				settings.EasyMenu_Flg = saved;
 				settings.Save();
 			}
+			Assert.Empty(missed);
 		}
 
 		[Fact]
