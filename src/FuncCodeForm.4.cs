@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using VGX_Dialog;
 using Wrap;
 using Err = J1_Editor.FormSource.FunctionCode.FuncCodeForm.st_Function_Err;
 
@@ -27,21 +28,50 @@ namespace J1_Editor
 		/// <summary>A list read for trace-back: read-only, no drive jobs.</summary>
 		public bool IsTraceBackMode { get; set; }
 
-		/// <summary>InitForm's mode 2: reads the model and every code of drive NAmpNo.</summary>
+		/// <summary>
+		/// InitForm's mode 2: reads the model and every code of drive NAmpNo. A model this program
+		/// does not list is asked for; cancelling that gives err_Amp_Type_Cancel.
+		/// </summary>
 		private int InitFromDrive(bool bCustomizableOnly)
 		{
 			string model;
 			Dictionary<string, decimal> drive;
-			if (API.Loader_Func_Model_Get(NAmpNo, out model) != 0 || !FuncCodes.ReadDefinition(WrapFuncCodeCollection.DefinitionPath(model))
-				|| ReadDrive(out drive) != 0)
+			if (API.Loader_Func_Model_Get(NAmpNo, out model) != 0)
 			{
 				return (int)Err.err_Amp_Functin_Cancel;
 			}
 			FileNamePath = WrapFuncCodeCollection.DefinitionPath(model);
-			FileName = Path.GetFileName(FileNamePath);
 			NKisyu = Array.IndexOf(API.GetModelList(), model);
+			if (NKisyu < 0 && !ChooseModel())
+			{
+				return (int)Err.err_Amp_Type_Cancel;
+			}
+			if (!FuncCodes.ReadDefinition(FileNamePath) || ReadDrive(out drive) != 0)
+			{
+				return (int)Err.err_Amp_Functin_Cancel;
+			}
+			FileName = Path.GetFileName(FileNamePath);
 			TakeValues(drive);
 			return (int)Err.err_None;
+		}
+
+		/// <summary>Asks for the model, voltage, capacity and initial setting of the list; false when cancelled.</summary>
+		private bool ChooseModel()
+		{
+			using (Dialog_Initialization dialog = new Dialog_Initialization())
+			{
+				dialog.AddComboBox_Type(0);
+				if (dialog.ShowDialog() != DialogResult.OK || dialog.FilePath == "")
+				{
+					return false;
+				}
+				FileNamePath = dialog.FilePath;
+				NKisyu = dialog.InvTypeIndex;
+				NVolt = dialog.VoltageIndex;
+				NCapa = dialog.CapacityIndex;
+				NInitSetVal = dialog.SelectTikiIndex;
+				return true;
+			}
 		}
 
 		/// <summary>Makes the list read-only and leaves out the drive jobs.</summary>

@@ -182,6 +182,23 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void UnknownModelIsAskedForAndCancelIsReported()
+		{
+			drive.Model = "J1-X";
+			try
+			{
+				Ui.Run(() => main.CreateFuncCodeFormByInverterRead(1, false, false));
+				Assert.Equal(Properties.Resources.InfoMsg_UserCancel, Ui.Messages.Single());
+				Ui.Run(() => main.CreateFuncCodeFormByInverterRead(1, false, false), f => ((Button)f.AcceptButton).PerformClick());
+				Assert.Equal("J1-A", main.MdiChildren.OfType<FuncCodeForm>().Single().ModelName);
+			}
+			finally
+			{
+				drive.Model = "J1-A";
+			}
+		}
+
+		[Fact]
 		public void SpeedBoxesTakeDigitsAndOnePoint()
 		{
 			FuncCodeForm form = Read();
