@@ -8,13 +8,11 @@ namespace Wrap
 	/// </summary>
 	public class WrapTraceData
 	{
-		public readonly RealTimeTraceForm.TRACE_MODE Mode;
 		public readonly List<double[]> Analog = new List<double[]>();
 		public readonly List<int> Bits = new List<int>();
 
 		public WrapTraceData(RealTimeTraceForm.TRACE_MODE mode)
 		{
-			Mode = mode;
 		}
 
 		public int Count
