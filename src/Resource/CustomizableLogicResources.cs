@@ -25,6 +25,44 @@ namespace J1_Editor.Resource
 		internal static string InternalError_Layout_ReadXmlFailed { get { return ResourceManager.GetString("InternalError_Layout_ReadXmlFailed", Culture); } }
 		internal static string StepNoSettingDialog_Opening2 { get { return ResourceManager.GetString("StepNoSettingDialog_Opening2", Culture); } }
 		internal static string UserFunctionDialog_Opening2 { get { return ResourceManager.GetString("UserFunctionDialog_Opening2", Culture); } }
+		internal static string NotProjectFile { get { return ResourceManager.GetString("NotProjectFile", Culture); } }
+		internal static string ProjectLocked { get { return ResourceManager.GetString("ProjectLocked", Culture); } }
+		internal static string SaveChanges { get { return ResourceManager.GetString("SaveChanges", Culture); } }
+		internal static string NewProject { get { return ResourceManager.GetString("NewProject", Culture); } }
+		internal static string InvalidValue { get { return ResourceManager.GetString("InvalidValue", Culture); } }
+		internal static string NotUserFunctionFile { get { return ResourceManager.GetString("NotUserFunctionFile", Culture); } }
+		internal static string Column_Step { get { return ResourceManager.GetString("Column_Step", Culture); } }
+		internal static string Column_Block { get { return ResourceManager.GetString("Column_Block", Culture); } }
+		internal static string Column_Input1 { get { return ResourceManager.GetString("Column_Input1", Culture); } }
+		internal static string Column_Input2 { get { return ResourceManager.GetString("Column_Input2", Culture); } }
+		internal static string Column_Parameter { get { return ResourceManager.GetString("Column_Parameter", Culture); } }
+		internal static string Column_Output { get { return ResourceManager.GetString("Column_Output", Culture); } }
+		internal static string Column_Code { get { return ResourceManager.GetString("Column_Code", Culture); } }
+		internal static string Column_Name { get { return ResourceManager.GetString("Column_Name", Culture); } }
+		internal static string Column_Comment { get { return ResourceManager.GetString("Column_Comment", Culture); } }
+		internal static string Tree_Steps { get { return ResourceManager.GetString("Tree_Steps", Culture); } }
+		internal static string Tree_FunctionCodes { get { return ResourceManager.GetString("Tree_FunctionCodes", Culture); } }
+		internal static string ToolBox_Title { get { return ResourceManager.GetString("ToolBox_Title", Culture); } }
+		internal static string Startup_Title { get { return ResourceManager.GetString("Startup_Title", Culture); } }
+		internal static string Startup_New { get { return ResourceManager.GetString("Startup_New", Culture); } }
+		internal static string Startup_File { get { return ResourceManager.GetString("Startup_File", Culture); } }
+		internal static string InverterSelect_Title { get { return ResourceManager.GetString("InverterSelect_Title", Culture); } }
+		internal static string FunctionCode_Title { get { return ResourceManager.GetString("FunctionCode_Title", Culture); } }
+		internal static string StepNo_Title { get { return ResourceManager.GetString("StepNo_Title", Culture); } }
+		internal static string StepNo_Label { get { return ResourceManager.GetString("StepNo_Label", Culture); } }
+		internal static string Search_Title { get { return ResourceManager.GetString("Search_Title", Culture); } }
+		internal static string Search_Find { get { return ResourceManager.GetString("Search_Find", Culture); } }
+		internal static string Search_Found { get { return ResourceManager.GetString("Search_Found", Culture); } }
+		internal static string Search_NotFound { get { return ResourceManager.GetString("Search_NotFound", Culture); } }
+		internal static string UserFunction_Title { get { return ResourceManager.GetString("UserFunction_Title", Culture); } }
+		internal static string Button_OK { get { return ResourceManager.GetString("Button_OK", Culture); } }
+		internal static string Button_Cancel { get { return ResourceManager.GetString("Button_Cancel", Culture); } }
+		internal static string Button_Browse { get { return ResourceManager.GetString("Button_Browse", Culture); } }
+		internal static string Button_Import { get { return ResourceManager.GetString("Button_Import", Culture); } }
+		internal static string Button_Export { get { return ResourceManager.GetString("Button_Export", Culture); } }
+		internal static string Filter_Project { get { return ResourceManager.GetString("Filter_Project", Culture); } }
+		internal static string Filter_Open { get { return ResourceManager.GetString("Filter_Open", Culture); } }
+		internal static string Filter_Csv { get { return ResourceManager.GetString("Filter_Csv", Culture); } }
 		internal static System.Drawing.Bitmap Compare { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Compare", Culture); } }
 		internal static System.Drawing.Bitmap FunctionCode { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("FunctionCode", Culture); } }
 		internal static System.Drawing.Bitmap Monitor { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Monitor", Culture); } }
