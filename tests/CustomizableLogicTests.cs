@@ -224,5 +224,130 @@ namespace J1_Editor.Tests
 			Assert.Equal("", form.Steps[0][3]);
 			End(main);
 		}
+			/// <summary>A written project: S1 = X1 AND X2-less, S2 = NOT S1; station 1 connected.</summary>
+		private static CustomizableLogicForm Written(MainForm main)
+		{
+			SimDrive.CurrentNo = 1;
+			SimDrive.ByNo(1).X = 0;
+			CustomizableLogicForm form = NewProject(main, "AND", "NOT");
+			form.Grid.Rows[0].Cells[CustomizableLogicForm.COL_IN1].Value = "X1";
+			form.Grid.Rows[1].Cells[CustomizableLogicForm.COL_IN1].Value = "S1";
+			Ui.Run(() => Call(main, "CustomizableLogic_WriteToInverter_ToolStripButton_Click"));
+			return form;
+		}
+
+		private static void StartStop(MainForm main, int index, bool start)
+		{
+			Ui.Run(() => Call(main, "CustomizableLogic_U00StartStop_ToolStripButton_Click"), answer: f =>
+			{
+				((ComboBox)f.Controls["stationBox"]).SelectedIndex = index;
+				((RadioButton)f.Controls[start ? "startButton" : "stopButton"]).Checked = true;
+				f.DialogResult = DialogResult.OK;
+			});
+		}
+
+		private static string Out(CustomizableLogicForm form, int step)
+		{
+			return (string)form.Grid.Rows[step].Cells[CustomizableLogicForm.COL_OUTPUT].Value;
+		}
+
+		[Fact]
+		public void WriteThenCompareListsTheChangedStep()
+		{
+			MainForm main = Start();
+			CustomizableLogicForm form = Written(main);
+			Assert.Equal(2, SimDrive.ByNo(1).Logic.Count);
+			Call(main, "CustomizableLogic_Compare_ToolStripButton_Click");
+			Assert.EndsWith(string.Format(CustomizableLogicResources.CompareSame, 1), form.Output.Text.Trim());
+			form.Grid.Rows[1].Cells[CustomizableLogicForm.COL_BLOCK].Value = "OR";
+			form.Output.Clear();
+			Call(main, "CustomizableLogic_Compare_ToolStripButton_Click");
+			Assert.Equal(string.Format(CustomizableLogicResources.CompareDifference, 2, "OR,S1,,", "NOT,S1,,"), form.Output.Text.Trim());
+			End(main);
+		}
+
+		[Fact]
+		public void WriteToADriveOfAnotherModelIsRefused()
+		{
+			MainForm main = Start();
+			CustomizableLogicForm form = NewProject(main, "OR");
+			SimDrive.CurrentNo = 2;
+			SimDrive.ByNo(2).Logic.Clear();
+			Ui.Run(() => form.WriteToInverter());
+			Assert.Equal(new[] { string.Format(CustomizableLogicResources.ModelDiffers, "J1-B", "J1-A") }, Ui.Messages);
+			Assert.Empty(SimDrive.ByNo(2).Logic);
+			SimDrive.CurrentNo = 1;
+			End(main);
+		}
+
+		[Fact]
+		public void MonitorFollowsTheDriveAndPausesTheConnectionCheck()
+		{
+			MainForm main = Start();
+			CustomizableLogicForm form = Written(main);
+			StartStop(main, 0, true);
+			Call(main, "CustomizableLogic_Monitor_ToolStripButton_Click");
+			Assert.True(form.IsMonitoring && Button(main, "CustomizableLogic_Monitor_ToolStripButton").Checked);
+			Assert.True((bool)typeof(MainForm).GetField("isLockedConnectionCheck", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main));
+			Assert.True(Ui.WaitFor(() => Out(form, 0) == "0" && Out(form, 1) == "1"));
+			SimDrive.ByNo(1).X = 1;
+			Assert.True(Ui.WaitFor(() => Out(form, 0) == "1" && Out(form, 1) == "0"));
+			Call(main, "CustomizableLogic_Monitor_ToolStripButton_Click");
+			Assert.False(form.IsMonitoring);
+			End(main);
+		}
+
+		[Fact]
+		public void WhileMonitoringDriveMonitorAndExitAreRefused()
+		{
+			MainForm main = Start();
+			CustomizableLogicForm form = Written(main);
+			form.StartStopMonitor();
+			bool opened = true;
+			Ui.Run(() => { opened = main.DriveMonitorForm_Making(); main.Close(); });
+			Assert.False(opened);
+			Assert.Equal(new[] { CustomizableLogicResources.Communicating_CustomizableLogic2, CustomizableLogicResources.Communicating_CustomizableLogic2 }, Ui.Messages);
+			Assert.False(main.IsDisposed);
+			form.StartStopMonitor();
+			End(main);
+		}
+
+		[Fact]
+		public void TheMonitorTraceIsSaved()
+		{
+			MainForm main = Start();
+			CustomizableLogicForm form = Written(main);
+			StartStop(main, 0, true);
+			SimDrive.ByNo(1).X = 1;
+			form.StartStopMonitor();
+			Ui.WaitFor(() => Out(form, 0) == "1");
+			form.StartStopMonitor();
+			string path = Path.Combine(Dir, "trace.csv");
+			Ui.Run(() => Call(main, "CustomizableLogic_TraceMonitor_ToolStripButton_Click"), answer: f => Ui.AnswerFileDialog(f, path));
+			string[] lines = File.ReadAllLines(path);
+			Assert.Equal("Time,S1,S2", lines[1]);
+			Assert.EndsWith(",1,0", lines.Last());
+			End(main);
+		}
+
+		[Fact]
+		public void U00StopsAndStartsTheLogicAndTheStationIsOfferedAgain()
+		{
+			MainForm main = Start();
+			CustomizableLogicForm form = Written(main);
+			StartStop(main, 1, true);
+			ComboBox offered = null;
+			Ui.Run(() => Call(main, "CustomizableLogic_U00StartStop_ToolStripButton_Click"), answer: f => { offered = (ComboBox)f.Controls["stationBox"]; f.Close(); });
+			Assert.Equal(1, offered.SelectedIndex);
+			StartStop(main, 0, false);
+			form.StartStopMonitor();
+			SimDrive.ByNo(1).X = 1;
+			Ui.Pump(600);
+			Assert.Equal("0", Out(form, 0));
+			StartStop(main, 0, true);
+			Assert.True(Ui.WaitFor(() => Out(form, 0) == "1"));
+			form.StartStopMonitor();
+			End(main);
+		}
 	}
 }

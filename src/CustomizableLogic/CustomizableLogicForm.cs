@@ -29,6 +29,7 @@ namespace J1_Editor
 		internal const int COL_BLOCK = 1, COL_IN1 = 2, COL_IN2 = 3, COL_PARAM = 4, COL_OUTPUT = 5;
 
 		private const string ROOT = "CustomizableLogic";
+		private const string TRACE_HEADER = "J1 customizable logic monitor trace";
 
 		private static readonly List<CustomizableLogicForm> forms = new List<CustomizableLogicForm>();
 		private static bool stepNoDialogOpen;
@@ -41,6 +42,10 @@ namespace J1_Editor
 		private bool loading;
 		private bool projectWindowVisible = true;
 		private bool outputWindowVisible = true;
+		private readonly Timer monitorTimer = new Timer { Interval = 200 };
+		private int monitorStation;
+		/// <summary>What the monitor recorded: time and each step's output, one line a poll.</summary>
+		private readonly List<string> trace = new List<string>();
 
 		/// <summary>Values of the function codes the logic uses.</summary>
 		internal readonly SortedDictionary<string, decimal> CodeValues = new SortedDictionary<string, decimal>();
@@ -76,6 +81,7 @@ namespace J1_Editor
 			Grid.RowsAdded += (s, e) => Changed();
 			Grid.RowsRemoved += (s, e) => Changed();
 			Grid.CurrentCellChanged += (s, e) => RaiseUIMaskChange();
+			monitorTimer.Tick += MonitorTimer_Tick;
 			Controls.AddRange(new Control[] { Grid, treeSplitter, tree, outputSplitter, Output });
 			forms.Add(this);
 			if (isNew)
@@ -150,12 +156,36 @@ namespace J1_Editor
 			get { return !locked && Grid.CurrentRow != null; }
 		}
 
-		public bool CanShowCompareResult { get { return false; } }
-		public bool CanWriteToInverter { get { return false; } }
-		public bool CanStartMonitor { get { return false; } }
-		public bool CanStopMonitor { get { return false; } }
-		public bool IsMonitoring { get { return false; } }
-		public bool CanSaveOffileMonitorFile { get { return false; } }
+		public bool CanShowCompareResult
+		{
+			get { return Grid.Rows.Count > 0 && !IsMonitoring; }
+		}
+
+		public bool CanWriteToInverter
+		{
+			get { return Grid.Rows.Count > 0 && !IsMonitoring; }
+		}
+
+		public bool CanStartMonitor
+		{
+			get { return Grid.Rows.Count > 0; }
+		}
+
+		public bool CanStopMonitor
+		{
+			get { return true; }
+		}
+
+		public bool IsMonitoring
+		{
+			get { return monitorTimer.Enabled; }
+		}
+
+		/// <summary>Whether the monitor recorded anything to save.</summary>
+		public bool CanSaveOffileMonitorFile
+		{
+			get { return trace.Count > 0; }
+		}
 
 		public bool CanShowSearchDialog
 		{
@@ -358,10 +388,132 @@ namespace J1_Editor
 			Changed();
 		}
 
-		public void Compare() { }
-		public void WriteToInverter() { }
-		public void StartStopMonitor() { }
-		public void SaveTraceMonitorFile() { }
+		/// <summary>Writes the steps and the codes they use to the connected station.</summary>
+		public void WriteToInverter()
+		{
+			int no = ConnectedStation();
+			if (no == 0)
+			{
+				return;
+			}
+			List<string> codes = CodeValues.Select(c => c.Key + "=" + c.Value.ToString(CultureInfo.InvariantCulture)).ToList();
+			API.Loader_Logic_Write(no, Steps.Select(step => string.Join(",", step)).ToArray(), codes.ToArray());
+			WriteOutput(string.Format(CustomizableLogicResources.Written, no));
+		}
+
+		/// <summary>Lists in the output pane each step that differs from the connected station's logic.</summary>
+		public void Compare()
+		{
+			int no = ConnectedStation();
+			string[] driveSteps;
+			if (no == 0 || API.Loader_Logic_Read(no, out driveSteps) != 0)
+			{
+				return;
+			}
+			string[] steps = Steps.Select(step => string.Join(",", step)).ToArray();
+			OutputWindowVisible = true;
+			int differences = 0;
+			for (int i = 0; i < Math.Max(steps.Length, driveSteps.Length); i++)
+			{
+				string mine = i < steps.Length ? steps[i] : "-";
+				string drive = i < driveSteps.Length ? driveSteps[i] : "-";
+				if (mine != drive)
+				{
+					WriteOutput(string.Format(CustomizableLogicResources.CompareDifference, i + 1, mine, drive));
+					differences++;
+				}
+			}
+			if (differences == 0)
+			{
+				WriteOutput(string.Format(CustomizableLogicResources.CompareSame, no));
+			}
+		}
+
+		/// <summary>
+		/// Starts polling each step's output from the connected station (the main window's
+		/// connection check pauses meanwhile), or stops it.
+		/// </summary>
+		public void StartStopMonitor()
+		{
+			MainForm main = MdiParent as MainForm;
+			if (IsMonitoring)
+			{
+				monitorTimer.Stop();
+				if (main != null)
+				{
+					main.StartConnectionCheck();
+				}
+			}
+			else
+			{
+				monitorStation = ConnectedStation();
+				if (monitorStation == 0)
+				{
+					return;
+				}
+				if (main != null)
+				{
+					main.StopConnectionCheck();
+				}
+				trace.Clear();
+				monitorTimer.Start();
+			}
+			Grid.ReadOnly = locked || IsMonitoring;
+			RaiseUIMaskChange();
+		}
+
+		private unsafe void MonitorTimer_Tick(object sender, EventArgs e)
+		{
+			double[] outputs = new double[Grid.Rows.Count];
+			int count;
+			fixed (double* p = outputs)
+			{
+				count = API.Loader_Logic_Monitor(monitorStation, p, outputs.Length);
+			}
+			for (int i = 0; i < outputs.Length; i++)
+			{
+				Grid.Rows[i].Cells[COL_OUTPUT].Value = i < count ? outputs[i].ToString(CultureInfo.InvariantCulture) : "";
+			}
+			trace.Add(DateTime.Now.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture) + "," + string.Join(",", outputs.Select(v => v.ToString(CultureInfo.InvariantCulture))));
+			if (trace.Count == 1)
+			{
+				RaiseUIMaskChange();
+			}
+		}
+
+		/// <summary>Asks for a file name and saves what the monitor recorded there.</summary>
+		public void SaveTraceMonitorFile()
+		{
+			using (SaveFileDialog dialog = new SaveFileDialog { Filter = CustomizableLogicResources.Filter_Csv, DefaultExt = "csv" })
+			{
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					List<string> lines = new List<string> { TRACE_HEADER + "," + model + "," + monitorStation };
+					lines.Add("Time," + string.Join(",", Enumerable.Range(1, Grid.Rows.Count).Select(n => "S" + n)));
+					File.WriteAllLines(dialog.FileName, lines.Concat(trace));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The connected station when its model is the project's; else 0, with a message.
+		/// </summary>
+		private unsafe int ConnectedStation()
+		{
+			int no;
+			string driveModel;
+			if (API.Loader_Func_ConnectionNo_Get(&no) != 0 || API.Loader_Logic_ModelGet(no, out driveModel) != 0)
+			{
+				Common.dispWarning(CustomizableLogicResources.NoDrive);
+				return 0;
+			}
+			if (driveModel != model)
+			{
+				Common.dispWarning(string.Format(CustomizableLogicResources.ModelDiffers, driveModel, model));
+				return 0;
+			}
+			return no;
+		}
 
 		public void ShowSearchDialog()
 		{
@@ -425,8 +577,18 @@ namespace J1_Editor
 			return true;
 		}
 
-		public static void StopAllMonitor() { }
-		public static bool IsMonitoringFormExists() { return false; }
+		public static void StopAllMonitor()
+		{
+			foreach (CustomizableLogicForm form in forms.Where(f => f.IsMonitoring).ToArray())
+			{
+				form.StartStopMonitor();
+			}
+		}
+
+		public static bool IsMonitoringFormExists()
+		{
+			return forms.Any(f => f.IsMonitoring);
+		}
 
 		public static bool IsStepNoSettingDialogOpeningFormExists()
 		{
@@ -446,6 +608,15 @@ namespace J1_Editor
 				e.Cancel = true;
 			}
 			base.OnFormClosing(e);
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if (IsMonitoring)
+			{
+				StartStopMonitor();
+			}
+			base.OnFormClosed(e);
 		}
 
 		protected override void Dispose(bool disposing)

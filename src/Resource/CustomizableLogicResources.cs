@@ -63,6 +63,14 @@ namespace J1_Editor.Resource
 		internal static string Filter_Project { get { return ResourceManager.GetString("Filter_Project", Culture); } }
 		internal static string Filter_Open { get { return ResourceManager.GetString("Filter_Open", Culture); } }
 		internal static string Filter_Csv { get { return ResourceManager.GetString("Filter_Csv", Culture); } }
+		internal static string NoDrive { get { return ResourceManager.GetString("NoDrive", Culture); } }
+		internal static string ModelDiffers { get { return ResourceManager.GetString("ModelDiffers", Culture); } }
+		internal static string Written { get { return ResourceManager.GetString("Written", Culture); } }
+		internal static string CompareDifference { get { return ResourceManager.GetString("CompareDifference", Culture); } }
+		internal static string CompareSame { get { return ResourceManager.GetString("CompareSame", Culture); } }
+		internal static string StartStop_Title { get { return ResourceManager.GetString("StartStop_Title", Culture); } }
+		internal static string StartStop_Start { get { return ResourceManager.GetString("StartStop_Start", Culture); } }
+		internal static string StartStop_Stop { get { return ResourceManager.GetString("StartStop_Stop", Culture); } }
 		internal static System.Drawing.Bitmap Compare { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Compare", Culture); } }
 		internal static System.Drawing.Bitmap FunctionCode { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("FunctionCode", Culture); } }
 		internal static System.Drawing.Bitmap Monitor { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Monitor", Culture); } }
