@@ -323,6 +323,7 @@ namespace J1_Editor.Tests
 			Ui.WaitFor(() => Out(form, 0) == "1");
 			form.StartStopMonitor();
 			string path = Path.Combine(Dir, "trace.csv");
+			File.Delete(path);
 			Ui.Run(() => Call(main, "CustomizableLogic_TraceMonitor_ToolStripButton_Click"), answer: f => Ui.AnswerFileDialog(f, path));
 			string[] lines = File.ReadAllLines(path);
 			Assert.Equal("Time,S1,S2", lines[1]);
