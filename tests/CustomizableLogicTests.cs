@@ -157,6 +157,8 @@ namespace J1_Editor.Tests
 			OpenFile(main, csv);
 			Assert.Equal(new[] { Properties.Resources.WarnMsg_NotScheduleFile }, Ui.Messages);
 			Assert.Equal(windows, main.MdiChildren.Length);
+			users.Close();
+			Assert.False(CustomizableLogicForm.IsUserFunctionDialogOpeningFormExists());
 			End(main);
 		}
 
