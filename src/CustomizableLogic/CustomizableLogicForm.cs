@@ -52,7 +52,7 @@ namespace J1_Editor
 		/// <summary>Name and comment of each named user function code.</summary>
 		internal readonly SortedDictionary<string, string[]> UserFunctions = new SortedDictionary<string, string[]>();
 
-		internal readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersWidth = 24 };
+		internal readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersWidth = 24, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
 		private readonly TreeView tree = new TreeView { Dock = DockStyle.Left, Width = 180 };
 		private readonly Splitter treeSplitter = new Splitter { Dock = DockStyle.Left };
 		internal readonly TextBox Output = new TextBox { Dock = DockStyle.Bottom, Height = 100, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
@@ -70,14 +70,7 @@ namespace J1_Editor
 			Grid.Columns.Add("Out", CustomizableLogicResources.Column_Output);
 			Grid.Columns[0].ReadOnly = true;
 			Grid.Columns[COL_OUTPUT].ReadOnly = true;
-			Grid.CellParsing += Grid_CellParsing;
-			Grid.CellValueChanged += (s, e) =>
-			{
-				if (e.ColumnIndex != 0 && e.ColumnIndex != COL_OUTPUT)
-				{
-					Changed();
-				}
-			};
+			Grid.CellValueChanged += Grid_CellValueChanged;
 			Grid.RowsAdded += (s, e) => Changed();
 			Grid.RowsRemoved += (s, e) => Changed();
 			Grid.CurrentCellChanged += (s, e) => RaiseUIMaskChange();
@@ -644,13 +637,21 @@ namespace J1_Editor
 			return Convert.ToString(row.Cells[column].Value);
 		}
 
-		private void Grid_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
+		/// <summary>An edited input or parameter is kept in capitals (x1 becomes X1).</summary>
+		private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex != COL_BLOCK && e.Value != null)
+			if (e.ColumnIndex < COL_BLOCK || e.ColumnIndex == COL_OUTPUT)
 			{
-				e.Value = e.Value.ToString().Trim().ToUpperInvariant();
-				e.ParsingApplied = true;
+				return;
 			}
+			DataGridViewCell cell = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+			string text = Convert.ToString(cell.Value);
+			if (e.ColumnIndex != COL_BLOCK && text != text.Trim().ToUpperInvariant())
+			{
+				cell.Value = text.Trim().ToUpperInvariant();
+				return;
+			}
+			Changed();
 		}
 
 		/// <summary>Step numbers, title and tree after a change; then the UI mask.</summary>

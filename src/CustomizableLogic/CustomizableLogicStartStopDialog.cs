@@ -18,13 +18,12 @@ namespace J1_Editor
 			Text = CustomizableLogicResources.StartStop_Title;
 			startButton.Text = CustomizableLogicResources.StartStop_Start;
 			stopButton.Text = CustomizableLogicResources.StartStop_Stop;
-			string[] names = API.GetConnectionInverterList();
 			for (int i = 0; i < API.Loader_Com_StationCountGet(); i++)
 			{
 				int no, id;
 				bool check;
 				API.Loader_Com_StationInfoGet(i, &no, &id, &check);
-				stationBox.Items.Add(new Station { No = (short)no, Name = no + ": " + names[i] });
+				stationBox.Items.Add(new Station { No = (short)no, Name = no + ": " + API.Loader_Com_StationModelGet(i) });
 				if (no == station)
 				{
 					stationBox.SelectedIndex = i;
