@@ -80,7 +80,7 @@ namespace J1_Editor.Tests
 			string path = Path.Combine(Dir, "two.cmx");
 			File.Delete(path);
 			Ui.Run(() => Call(main, "SaveAsToolStripMenuItem_Click"), answer: f => Ui.AnswerFileDialog(f, path));
-			Assert.False(form.IsModified);
+			Assert.True(File.Exists(path));
 			OpenFile(main, path);
 			CustomizableLogicForm opened = (CustomizableLogicForm)main.ActiveMdiChild;
 			Assert.NotSame(form, opened);

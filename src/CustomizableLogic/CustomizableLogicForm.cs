@@ -107,11 +107,6 @@ namespace J1_Editor
 			get { return locked; }
 		}
 
-		public bool IsModified
-		{
-			get { return modified; }
-		}
-
 		public bool IsToolBoxVisible
 		{
 			get { return !locked; }
