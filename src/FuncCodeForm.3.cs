@@ -24,7 +24,6 @@ namespace J1_Editor
 		private Dictionary<string, decimal> valuesBefore;
 		private HashSet<string> changedBefore;
 		private Form infoBox;
-		private Label infoLabel;
 
 		/// <summary>Wires the menus and the edit tracking; marks the codes that came in out of range.</summary>
 		protected override void OnCreateControl()
@@ -61,9 +60,9 @@ namespace J1_Editor
 			LET_FuncCodeLabel.Text = c == null ? "" : c.Code;
 			LET_SettingtextBox.Text = c == null ? "" : c.Format(FuncCodes.Values[c.Code]);
 			LET_SettingtextBox.ReadOnly = c == null || c.ReadOnly;
-			if (infoLabel != null)
+			if (infoBox != null)
 			{
-				infoLabel.Text = c == null ? "" : string.Format(texts.GetString("Str_Info"), c.Code, c.Name, c.Format(c.Min), c.Format(c.Max), c.Format(c.Factory), c.Unit);
+				infoBox.Controls[0].Text = c == null ? "" : string.Format(texts.GetString("Str_Info"), c.Code, c.Name, c.Format(c.Min), c.Format(c.Max), c.Format(c.Factory), c.Unit);
 			}
 		}
 
@@ -224,9 +223,8 @@ namespace J1_Editor
 			}
 			if (infoBox == null)
 			{
-				infoLabel = new Label { Dock = DockStyle.Fill, Padding = new Padding(8) };
 				infoBox = new Form { Text = texts.GetString("Str_InfoTitle"), ClientSize = new Size(340, 110), FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false };
-				infoBox.Controls.Add(infoLabel);
+				infoBox.Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(8) });
 				infoBox.FormClosed += (s, e) => infoBox = null;
 				infoBox.Show(MdiParent);
 				ShowSelected();

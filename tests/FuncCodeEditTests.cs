@@ -58,7 +58,6 @@ namespace J1_Editor.Tests
 			return path;
 		}
 
-		/// <summary>Selects the rows of the codes among the shown ones.</summary>
 		private static void Select(FuncCodeForm form, params string[] codes)
 		{
 			DataGridView grid = Field<DataGridView>(form, "LET_dataGridView");
@@ -69,7 +68,6 @@ namespace J1_Editor.Tests
 			}
 		}
 
-		/// <summary>Types a value into a code's Setting cell, as a double-click and typing do.</summary>
 		private static void Edit(FuncCodeForm form, string code, string text)
 		{
 			DataGridView grid = Field<DataGridView>(form, "LET_dataGridView");
@@ -132,7 +130,7 @@ namespace J1_Editor.Tests
 		public void InfoBoxFollowsTheSelectionAndCloses()
 		{
 			FuncCodeForm form = NewList();
-			ToolStripMenuItem item = main.FuncCodeInfo_ToolStripMenuItem;
+			var item = main.FuncCodeInfo_ToolStripMenuItem;
 			Ui.Run(() => { item.Checked = true; Call("FuncCodeInfo_ToolStripMenuItem_Click"); Select(form, "F07"); });
 			Form box = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Function code info");
 			Assert.Equal("F07  Acceleration time\nRange: 0.00 to 99.99\nFactory value: 1.00\nUnit: s", box.Controls[0].Text);
