@@ -330,6 +330,8 @@ namespace J1_Editor
 				row.Cells[LET_SettingColmun.Index].ReadOnly = c.ReadOnly;
 			}
 			RefreshGrid();
+			// Mono sizes the columns to the rows only when they change size, not when rows come back.
+			LET_dataGridView.AutoResizeColumns();
 		}
 
 		internal void RefreshGrid()

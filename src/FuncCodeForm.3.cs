@@ -476,8 +476,6 @@ namespace J1_Editor
 			}
 			LET_treeView_FuncCode.SelectedNode = e.Node;
 			ContextMenuStrip menu = UserGroupIndex(e.Node) >= 0 ? LET_TreeView_MenuStrip : e.Node.ForeColor == Color.Red ? LET_TreeView_MenuStrip_Err : null;
-			// Under Mono the user group menu may already be up here; only the chosen menu is to show.
-			LET_TreeView_MenuStrip.Hide();
 			if (menu != null)
 			{
 				menu.Show(LET_treeView_FuncCode, e.Location);

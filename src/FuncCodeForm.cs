@@ -977,7 +977,6 @@ namespace J1_Editor
 			// 
 			resources.ApplyResources(this.LET_treeView_FuncCode, "LET_treeView_FuncCode");
 			this.LET_treeView_FuncCode.LabelEdit = true;
-			this.LET_treeView_FuncCode.ContextMenuStrip = this.LET_TreeView_MenuStrip;
 			this.LET_treeView_FuncCode.Name = "LET_treeView_FuncCode";
 			this.LET_treeView_FuncCode.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
 				((System.Windows.Forms.TreeNode)(resources.GetObject("LET_treeView_FuncCode.Nodes")))});
