@@ -371,14 +371,23 @@ namespace J1_Editor
 					Common.dispWarning(string.Format(texts.GetString("Msg_OutOfRange"), c.Code, c.Format(c.Min), c.Format(c.Max), c.Step.ToString(CultureInfo.InvariantCulture)));
 				}
 			}
-			else if (FuncCodes.Values[c.Code] != value)
+			else
+			{
+				ChangeValue(c, value);
+			}
+			RefreshGrid();
+			return ok;
+		}
+
+		/// <summary>Sets a checked value; a new value marks the code changed and the list modified.</summary>
+		internal void ChangeValue(WrapFuncCode c, decimal value)
+		{
+			if (FuncCodes.Values[c.Code] != value)
 			{
 				FuncCodes.Values[c.Code] = value;
 				Changed.Add(c.Code);
 				Modified = true;
 			}
-			RefreshGrid();
-			return ok;
 		}
 
 		private void LET_dataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -317,11 +317,9 @@ namespace J1_Editor
 					{
 						ret = (int)Err.err_Illegal_File;
 					}
-					else if (FuncCodes.Values[c.Code] != value)
+					else
 					{
-						FuncCodes.Values[c.Code] = value;
-						Changed.Add(c.Code);
-						Modified = true;
+						ChangeValue(c, value);
 					}
 				}
 			});
