@@ -28,26 +28,23 @@ namespace J1_Editor.Tests
 		{
 			Messages.Clear();
 			HashSet<Form> seen = new HashSet<Form>();
+			// Message boxes are answered from a pool thread too: one that the connection check's
+			// thread shows must go even while the window's thread waits for that thread to end.
+			System.Threading.Timer messageTimer = new System.Threading.Timer(_ => AnswerMessages(seen, messageAnswer), null, 50, 50);
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
+				AnswerMessages(seen, messageAnswer);
 				foreach (Form f in new List<Form>(OpenForms()))
 				{
-					if (!f.Visible || !f.Modal || seen.Contains(f))
+					lock (seen)
 					{
-						continue;
-					}
-					seen.Add(f);
-					string text = MessageText(f);
-					if (text != null)
-					{
-						lock (Messages)
+						if (!f.Visible || !f.Modal || MessageText(f) != null || !seen.Add(f))
 						{
-							Messages.Add(text);
+							continue;
 						}
-						Close(f, messageAnswer);
 					}
-					else if (answer != null)
+					if (answer != null)
 					{
 						answer(f);
 					}
@@ -67,6 +64,28 @@ namespace J1_Editor.Tests
 			{
 				timer.Stop();
 				timer.Dispose();
+				messageTimer.Dispose();
+			}
+		}
+
+		/// <summary>Keeps the text of each message box that shows and answers it.</summary>
+		private static void AnswerMessages(HashSet<Form> seen, DialogResult messageAnswer)
+		{
+			foreach (Form f in new List<Form>(OpenForms()))
+			{
+				string text = MessageText(f);
+				lock (seen)
+				{
+					if (text == null || !f.IsHandleCreated || !f.Visible || !seen.Add(f))
+					{
+						continue;
+					}
+					lock (Messages)
+					{
+						Messages.Add(text);
+					}
+				}
+				Close(f, messageAnswer);
 			}
 		}
 
@@ -119,14 +138,7 @@ namespace J1_Editor.Tests
 		private static void Close(Form f, DialogResult result)
 		{
 			Action close = () => { f.DialogResult = result; f.Close(); };
-			if (f.InvokeRequired)
-			{
-				f.BeginInvoke(close);
-			}
-			else
-			{
-				close();
-			}
+			f.BeginInvoke(close);
 		}
 
 		/// <summary>The text of a message box, or null for any other form.</summary>
