@@ -8,7 +8,7 @@ using Xunit;
 
 namespace J1_Editor.Tests
 {
-	/// <summary>Issue 9: the connection and communication dialogs, opened from the main window.</summary>
+	/// <summary>The connection and communication dialogs, opened from the main window.</summary>
 	public class ConnectionTests : IDisposable
 	{
 		private readonly bool check = SimDrive.ConnectCheck, touchPanel = SimDrive.TouchPanel;

@@ -276,9 +276,9 @@ namespace J1_Editor.Tests
 			SimDrive.CurrentNo = 2;
 			SimDrive.ByNo(2).Logic.Clear();
 			Ui.Run(() => form.WriteToInverter());
+			SimDrive.CurrentNo = 1;
 			Assert.Equal(new[] { string.Format(CustomizableLogicResources.ModelDiffers, "J1-B", "J1-A") }, Ui.Messages);
 			Assert.Empty(SimDrive.ByNo(2).Logic);
-			SimDrive.CurrentNo = 1;
 			End(main);
 		}
 

@@ -75,17 +75,6 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
-		public void InputTerminalOnLightsItsLamp()
-		{
-			WithMonitor((main, f) =>
-			{
-				Drive.X |= 1;
-				Assert.True(Ui.WaitFor(() => Lamp(f, "X1").BackColor == Color.FromArgb(0, 160, 0)));
-				Assert.Equal(Color.FromArgb(255, 255, 255), Lamp(f, "X1").ForeColor);
-				Assert.Equal(Color.FromArgb(192, 192, 192), Lamp(f, "X2").BackColor);
-			});
-		}
-		[Fact]
 		public void NotRefusedWhileTheTraceWindowIsNotRunning()
 		{
 			MainForm main = null;

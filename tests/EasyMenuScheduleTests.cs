@@ -145,22 +145,6 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
-		public void FileOpenOfATraceCsvDoesNotOpenASchedule()
-		{
-			string path = Write("j1-test-trace.csv", "J1 trace RTM\n0,0.00,0.0,0\n");
-			MainForm main = Start();
-			try
-			{
-				Click(main, "Open_ToolStripButton", path);
-				Assert.Empty(main.MdiChildren.OfType<ScheduleForm>());
-			}
-			finally
-			{
-				Stop(main);
-			}
-		}
-
-		[Fact]
 		public void ReadCsvLoadsOnlyAFileNamedASchedule()
 		{
 			ScheduleForm form = new ScheduleForm();

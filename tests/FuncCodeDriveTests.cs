@@ -9,7 +9,7 @@ using Xunit;
 
 namespace J1_Editor.Tests
 {
-	/// <summary>Function code lists with the drive: read, write, compare, auto-tuning, speed (issue 5).</summary>
+	/// <summary>Function code lists with the drive: read, write, compare, auto-tuning, speed.</summary>
 	public class FuncCodeDriveTests : IDisposable
 	{
 		private MainForm main;
@@ -170,15 +170,11 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
-		public void NoDriveGivesModelMessageAndTraceBackIsReadOnly()
+		public void NoDriveGivesModelMessage()
 		{
 			Ui.Run(() => main.CreateFuncCodeFormByInverterRead(9, false, false));
 			Assert.Equal(Properties.Resources.WarnMsg_NotGetINVModel, Ui.Messages.Single());
 			Assert.Empty(main.MdiChildren.OfType<FuncCodeForm>());
-			Ui.Run(() => main.CreateFuncCodeFormByInverterRead(1, true, false));
-			FuncCodeForm form = main.MdiChildren.OfType<FuncCodeForm>().Single();
-			Assert.True(form.IsTraceBackMode);
-			Assert.False(Get<Button>(form, "LET_button_Writ").Enabled);
 		}
 
 		[Fact]

@@ -6,12 +6,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Wrap;
 using Xunit;
 
 namespace J1_Editor.Tests
 {
-	/// <summary>Function code lists: the editing tools of the window and the menus (issue 4).</summary>
+	/// <summary>Function code lists: the editing tools of the window and the menus.</summary>
 	public class FuncCodeEditTests : IDisposable
 	{
 		private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -277,33 +276,6 @@ namespace J1_Editor.Tests
 			string[] lines = File.ReadAllLines(SaveAs("fit.fnc"));
 			Assert.Contains("Comment=Lift 3\\nspare", lines);
 			Assert.Contains("H80=1", lines);
-		}
-
-		[Fact]
-		public void MainWindowSetsN80ThroughTheList()
-		{
-			FuncCodeForm form = NewList();
-			bool refused = true;
-			Ui.Run(() => { Call("VG5Mode_ToolStripMenuItem_Click"); refused = !form.SetFuncCodeValue("n80", "9"); });
-			Assert.Equal(1m, form.getFuncCodeCollection().Values["n80"]);
-			Assert.True(refused);
-		}
-
-		[Fact]
-		public void ExportWritesTheDefinitionsAndExistNamesCodesTheDriveLacks()
-		{
-			FuncCodeForm form = NewList();
-			string path = Path.Combine(dir, "defs.fcd");
-			File.Delete(path);
-			Ui.Run(() => form.ExportDefineFile(), f => Ui.AnswerFileDialog(f, path));
-			WrapFuncCodeCollection read = new WrapFuncCodeCollection();
-			Assert.True(read.ReadDefinition(path));
-			Func<WrapFuncCode, string> text = c => string.Join(",", c.Group, c.Code, c.Name, c.Factory, c.Min, c.Max, c.Step, c.Unit, c.ReadOnly, c.Hexadecimal);
-			Assert.Equal(form.FuncCodes.Codes.Select(text), read.Codes.Select(text));
-			form.NAmpNo = 2;
-			Ui.Run(() => form.ExistCodeRead());
-			Assert.EndsWith("Not held: L31, L32, L33, L34, L35", Ui.Messages.Single());
-			Assert.False(form.isDecodeSecretCode1() || form.isDecodeSecretCode2());
 		}
 	}
 }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace J1_Editor.Tests
 {
-	/// <summary>Function code lists: new, open, save, recent files (issue 3).</summary>
+	/// <summary>Function code lists: new, open, save, recent files.</summary>
 	public class FuncCodeListTests : IDisposable
 	{
 		private MainForm main;

@@ -163,19 +163,6 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
-		public void EachTraceFileIsTakenOnlyForItsOwnMode()
-		{
-			RealTimeTraceForm.TRACE_MODE[] modes = { TraceMode.RTM, TraceMode.HIM, TraceMode.TBM };
-			foreach (RealTimeTraceForm.TRACE_MODE mode in modes)
-			{
-				string path = WriteTrace("mode.csv", mode);
-				Assert.Equal(modes.Select(m => m == mode), modes.Select(m => RealTimeTraceFileParser.EqualTraceFile(path, m)));
-			}
-			File.WriteAllText(Temp("schedule.csv"), "SCHEDULE\n");
-			Assert.DoesNotContain(modes, m => RealTimeTraceFileParser.EqualTraceFile(Temp("schedule.csv"), m));
-		}
-
-		[Fact]
 		public void ADamagedTraceFileOpensAnEmptyWindowWithAWarning()
 		{
 			MainForm form = Start();

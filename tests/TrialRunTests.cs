@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using J1_Editor.Execute.Operation.TrialRun;
+using J1_Editor.FormSource.DriveMonitor;
 using Xunit;
 
 namespace J1_Editor.Tests
@@ -94,21 +96,21 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
-		public unsafe void TerminalSwitchReachesTheDriveAndOutputsLight()
+		public void TerminalSwitchReachesTheDriveAndOutputsLight()
 		{
 			MainForm form = Open();
 			TrialRunGlobal.MainControlRef.terminalButton.PerformClick();
 			TrialRunTerminalControl terminals = TrialRunGlobal.TerminalControlRef;
 			bool shown = terminals.Visible;
 			terminals.xBoxes[0].Checked = true;
-			byte a;
-			ushort m23, m24, m25;
-			API.Loader_Func_Amp_Connect_CheckJ1(1, &a, &m23, &m24, &m25);
+			Ui.Run(() => form.DriveMonitorForm_Making());
+			Control x1 = form.MdiChildren.OfType<DriveMonitorForm>().Single().Controls.Find("LampX1", true)[0];
+			bool x1Lit = Ui.WaitFor(() => x1.BackColor == Color.FromArgb(0, 160, 0));
 			TrialRunGlobal.MainControlRef.forwardButton.PerformClick();
 			bool lit = Ui.WaitFor(() => terminals.yLamps[0].BackColor == Color.Lime);
 			Close(form);
 			Assert.True(shown);
-			Assert.Equal(1, m25 & 1);
+			Assert.True(x1Lit);
 			Assert.True(lit);
 		}
 
@@ -138,6 +140,7 @@ namespace J1_Editor.Tests
 			MainForm form = Open();
 			SimDrive.CurrentNo = 9;
 			Ui.Run(() => TrialRunGlobal.MainControlRef.forwardButton.PerformClick());
+			SimDrive.CurrentNo = 1;
 			string[] warned = Ui.Messages.ToArray();
 			Ui.Run(() => form.Close());
 			bool asked = Ui.Messages.Count > 0;
