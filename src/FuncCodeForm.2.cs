@@ -96,6 +96,7 @@ namespace J1_Editor
 			}
 			if (ret == (int)Err.err_None)
 			{
+				FIT_richTextBox_Comment.Text = Comment;
 				Text = FormTitle;
 				BuildTree();
 			}
@@ -272,6 +273,7 @@ namespace J1_Editor
 				UserGroupCodes[i].AddRange(source.UserGroupCodes[i]);
 			}
 			Comment = source.Comment;
+			FIT_richTextBox_Comment.Text = Comment;
 			FileName = source.FileName;
 			FileNamePath = source.FileNamePath;
 			FuncCodeName = source.FuncCodeName;

@@ -155,6 +155,7 @@ namespace J1_Editor
 			TakeValues(drive);
 			Modified = true;
 			RefreshGrid();
+			ShowSelected();
 		}
 
 		/// <summary>Writes the changed codes; a written code loses its change mark, a refused one gets an error mark.</summary>

@@ -459,6 +459,7 @@ namespace J1_Editor
 			Cutout_ToolStripButton.Enabled = false;
 			Copy_ToolStripButton.Enabled = false;
 			Putting_ToolStripButton.Enabled = false;
+			ListEdit_ToolStripMenuItem.Visible = true;
 
 			// Mode 0 checks VGX, mode 1 checks VG5, and any other value leaves both checks as they
 			// were.

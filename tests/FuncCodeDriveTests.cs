@@ -119,6 +119,17 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void ReadShowsTheDrivesValueInTheSettingBox()
+		{
+			FuncCodeForm form = Read();
+			DataGridView grid = Get<DataGridView>(form, "LET_dataGridView");
+			Ui.Run(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "F08").Cells[1]);
+			drive.FuncCodes.Values["F08"] = 4m;
+			Click(form, "LET_button_Read");
+			Assert.Equal("4.00", Get<TextBox>(form, "LET_SettingtextBox").Text);
+		}
+
+		[Fact]
 		public void AutoTuningFillsResultsAndSavesThem()
 		{
 			FuncCodeForm form = Read();

@@ -219,6 +219,17 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void CommentIsKeptWithoutVisitingItsTab()
+		{
+			string path = Path.Combine(dir, "comment.fnc");
+			File.WriteAllLines(path, new[] { FuncCodeForm.LIST_HEADER, "Model=J1-A", "Type=0,0,0,0", "Comment=Lift 3\\nspare" });
+			Ui.Run(() => { main.FuncCodeForm_Making_Inv_OpenFile(path, false); Lists.Single().Close(); });
+			Assert.Empty(Ui.Messages);
+			Ui.Run(() => { main.FuncCodeForm_Making_Inv_OpenFile(path, false); Edit(Lists.Single(), "F07", "2.00"); Lists.Single().Close(); }, messageAnswer: DialogResult.Yes);
+			Assert.Contains("Comment=Lift 3\\nspare", File.ReadAllLines(path));
+		}
+
+		[Fact]
 		public void ListWithAValueOutOfRangeOpensButIsNotSaved()
 		{
 			string path = SavedList("range.fnc");
