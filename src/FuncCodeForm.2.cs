@@ -418,10 +418,11 @@ namespace J1_Editor
 			FIT_richTextBox_Comment.Text = Comment;
 		}
 
-		/// <summary>A list opened from a file (not a backup) goes into the main window's recent files.</summary>
+		/// <summary>Fills the Drive box; a list opened from a file (not a backup) goes into the main window's recent files.</summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
+			FillDriveBox();
 			global::J1_Editor.MainForm main = MdiParent as global::J1_Editor.MainForm;
 			if (main != null && SaveFilePath != "" && !Path.GetExtension(SaveFilePath).Equals(".fbl", StringComparison.OrdinalIgnoreCase))
 			{

@@ -74,6 +74,17 @@ namespace J1_Editor
 			}
 		}
 
+		/// <summary>
+		/// Lists the stations on the line in the Drive box and selects station NAmpNo when listed;
+		/// a choice there sets NAmpNo, the station of the drive jobs.
+		/// </summary>
+		private void FillDriveBox()
+		{
+			comboBox_INV.Items.AddRange(API.GetConnectionInverterList());
+			comboBox_INV.SelectedIndex = comboBox_INV.Items.Cast<string>().ToList().FindIndex(item => Dialog_FileOrAmp.StationID(item) == NAmpNo);
+			comboBox_INV.SelectedIndexChanged += (s, e) => NAmpNo = Dialog_FileOrAmp.StationID((string)comboBox_INV.SelectedItem);
+		}
+
 		/// <summary>Makes the list read-only and leaves out the drive jobs.</summary>
 		public void ChangeTraceBackMode()
 		{

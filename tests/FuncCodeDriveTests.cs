@@ -130,6 +130,17 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void DriveBoxShowsTheStationAndAChoiceIsWrittenTo()
+		{
+			FuncCodeForm form = Read();
+			ComboBox box = Get<ComboBox>(form, "comboBox_INV");
+			Assert.Equal("[  1] J1-A", box.SelectedItem);
+			Ui.Run(() => { box.SelectedIndex = 1; form.SetCodeValue("F07", "3.00"); });
+			Click(form, "LET_button_Writ");
+			Assert.Equal(3m, SimDrive.ByID(2).FuncCodes.Values["F07"]);
+		}
+
+		[Fact]
 		public void AutoTuningFillsResultsAndSavesThem()
 		{
 			FuncCodeForm form = Read();

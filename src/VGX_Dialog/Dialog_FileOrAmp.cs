@@ -89,7 +89,8 @@ namespace VGX_Dialog
 			}
 		}
 
-		private static int StationID(string item)
+		/// <summary>The station ID of a listed drive ("[ID] model"); 0 when it has none.</summary>
+		internal static int StationID(string item)
 		{
 			int id;
 			return int.TryParse(item.Split('[', ']')[1], out id) ? id : 0;
