@@ -75,7 +75,8 @@ namespace J1_Editor
 
 		/// <summary>
 		/// Fills the list: mode 0 the factory values of the definition file FileNamePath, mode 1 the
-		/// list file SaveFilePath, mode 2 the drive NAmpNo. Returns an st_Function_Err code.
+		/// list file SaveFilePath, mode 2 the drive NAmpNo; with <paramref name="bCustomizableOnly"/>
+		/// it keeps only the customizable logic codes. Returns an st_Function_Err code.
 		/// </summary>
 		public int InitForm(int mode, bool bCustomizableOnly)
 		{
@@ -96,6 +97,10 @@ namespace J1_Editor
 			}
 			if (ret == (int)Err.err_None)
 			{
+				if (bCustomizableOnly)
+				{
+					FuncCodes.KeepGroup(WrapFuncCodeCollection.CUSTOMIZABLE_GROUP);
+				}
 				FIT_richTextBox_Comment.Text = Comment;
 				Text = FormTitle;
 				BuildTree();

@@ -41,7 +41,7 @@ namespace J1_Editor
 			// The menus take no focus, so a comment saved from them would miss Validating: each change is kept.
 			FIT_richTextBox_Comment.TextChanged += (s, e) => FIT_richTextBox_Comment_Validating(s, null);
 			FIT_comboBoxCurrentRaitingSwitch.Items.AddRange(texts.GetString("Str_RatingItems").Split('|'));
-			FIT_TabPage.Enter += (s, e) => FIT_comboBoxCurrentRaitingSwitch.SelectedIndex = Math.Min((int)FuncCodes.Values[RATING_CODE], FIT_comboBoxCurrentRaitingSwitch.Items.Count - 1);
+			FIT_TabPage.Enter += (s, e) => FIT_comboBoxCurrentRaitingSwitch.SelectedIndex = FuncCodes.Find(RATING_CODE) == null ? -1 : Math.Min((int)FuncCodes.Values[RATING_CODE], FIT_comboBoxCurrentRaitingSwitch.Items.Count - 1);
 			FormClosed += (s, e) => NewFuncInfoDialog(true);
 			MarkErrors();
 			ShowSelected();

@@ -419,10 +419,11 @@ namespace J1_Editor
 			return Number(SPD_textBox_ElevatorConst);
 		}
 
-		/// <summary>Motor speed at base frequency in r/min: 120·F04/P01.</summary>
+		/// <summary>Motor speed at base frequency in r/min: 120·F04/P01; NaN when the list lacks them.</summary>
 		private double MotorSpeed()
 		{
-			return 120 * (double)FuncCodes.Values["F04"] / (double)FuncCodes.Values["P01"];
+			decimal f04, p01;
+			return FuncCodes.Values.TryGetValue("F04", out f04) && FuncCodes.Values.TryGetValue("P01", out p01) ? 120 * (double)f04 / (double)p01 : double.NaN;
 		}
 
 		private void ShowSpeed()

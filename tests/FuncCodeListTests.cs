@@ -162,7 +162,15 @@ namespace J1_Editor.Tests
 				string copy = Path.ChangeExtension(path, "copy." + ext);
 				File.Copy(path, copy, true);
 				Ui.Run(() => Call("Open_ToolStripButton_Click"), Answer(path: copy));
-				Assert.Equal(2.50m, Lists.Last().FuncCodes.Values["F07"]);
+				if (ext == "fbl")
+				{
+					// A backup opens with the customizable logic codes only.
+					Assert.Equal(new[] { "U" }, Lists.Last().FuncCodes.Groups);
+				}
+				else
+				{
+					Assert.Equal(2.50m, Lists.Last().FuncCodes.Values["F07"]);
+				}
 			}
 			string text = Path.Combine(dir, "text.fnc");
 			File.WriteAllText(text, "just some text\n");
@@ -227,6 +235,20 @@ namespace J1_Editor.Tests
 			Assert.Empty(Ui.Messages);
 			Ui.Run(() => { main.FuncCodeForm_Making_Inv_OpenFile(path, false); Edit(Lists.Single(), "F07", "2.00"); Lists.Single().Close(); }, messageAnswer: DialogResult.Yes);
 			Assert.Contains("Comment=Lift 3\\nspare", File.ReadAllLines(path));
+		}
+
+		[Fact]
+		public void CustomizableLogicOnlyListHoldsItsCodesAlone()
+		{
+			Ui.Run(() => Call("FuncCodeSet_ToolStripMenuItem_Click"), f =>
+			{
+				if (f is Dialog_FileOrAmp)
+				{
+					((CheckBox)f.Controls["checkBox_Customizable"]).Checked = true;
+				}
+				Answer("button_New")(f);
+			});
+			Assert.Equal(new[] { "U00", "U01", "U02" }, Lists.Single().FuncCodes.Codes.Select(c => c.Code));
 		}
 
 		[Fact]

@@ -85,9 +85,25 @@ namespace VGX_Dialog
 			}
 		}
 
-		/// <summary>False when no installed model's definition file can be read.</summary>
+		/// <summary>
+		/// False when no offered model's definition file can be read. With
+		/// <paramref name="bCustomizableOnly"/> only the models with customizable logic codes are offered.
+		/// </summary>
 		public bool InitDialog(bool bCustomizableOnly)
 		{
+			if (bCustomizableOnly)
+			{
+				foreach (string model in comboBox_Type.Items.Cast<string>().ToList())
+				{
+					WrapFuncCodeCollection codes = new WrapFuncCodeCollection();
+					codes.ReadDefinition(WrapFuncCodeCollection.DefinitionPath(model));
+					if (!codes.Groups.Contains(WrapFuncCodeCollection.CUSTOMIZABLE_GROUP))
+					{
+						comboBox_Type.Items.Remove(model);
+					}
+				}
+				comboBox_Type.SelectedIndex = comboBox_Type.Items.Count > 0 ? 0 : -1;
+			}
 			return comboBox_Type.Items.Cast<string>().Any(m => new WrapFuncCodeCollection().ReadDefinition(WrapFuncCodeCollection.DefinitionPath(m)));
 		}
 
@@ -109,7 +125,7 @@ namespace VGX_Dialog
 		private void button_OK_Click(object sender, EventArgs e)
 		{
 			FilePath = comboBox_Type.SelectedIndex < 0 ? "" : WrapFuncCodeCollection.DefinitionPath((string)comboBox_Type.SelectedItem);
-			InvTypeIndex = comboBox_Type.SelectedIndex;
+			InvTypeIndex = Array.IndexOf(API.GetModelList(), comboBox_Type.SelectedItem);
 			VoltageIndex = comboBox_Voltage.SelectedIndex;
 			CapacityIndex = comboBox_Capacity.SelectedIndex;
 			SelectTikiIndex = comboBox_InitialSet.SelectedIndex;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Operability;
 
 namespace Wrap
@@ -80,6 +81,9 @@ namespace Wrap
 	{
 		/// <summary>First field of a definition file's first line.</summary>
 		public const string DEFINITION_HEADER = "J1 function code definition";
+
+		/// <summary>The group of the customizable logic codes.</summary>
+		public const string CUSTOMIZABLE_GROUP = "U";
 
 		/// <summary>Culture of the definition texts.</summary>
 		public static string TargetCulture = "en";
@@ -170,6 +174,18 @@ namespace Wrap
 				}
 			}
 			return Codes.Count > 0;
+		}
+
+		/// <summary>Leaves out every code but those of <paramref name="group"/>.</summary>
+		public void KeepGroup(string group)
+		{
+			foreach (WrapFuncCode c in Codes.Where(c => c.Group != group))
+			{
+				Values.Remove(c.Code);
+				byCode.Remove(c.Code);
+			}
+			Codes.RemoveAll(c => c.Group != group);
+			Groups.RemoveAll(g => g != group);
 		}
 
 		public WrapFuncCode Find(string code)
