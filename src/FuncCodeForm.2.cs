@@ -75,7 +75,8 @@ namespace J1_Editor
 
 		/// <summary>
 		/// Fills the list: mode 0 the factory values of the definition file FileNamePath, mode 1 the
-		/// list file SaveFilePath, mode 2 the drive NAmpNo. Returns an st_Function_Err code.
+		/// list file SaveFilePath, mode 2 the drive NAmpNo; with <paramref name="bCustomizableOnly"/>
+		/// it keeps only the customizable logic codes. Returns an st_Function_Err code.
 		/// </summary>
 		public int InitForm(int mode, bool bCustomizableOnly)
 		{
@@ -96,6 +97,11 @@ namespace J1_Editor
 			}
 			if (ret == (int)Err.err_None)
 			{
+				if (bCustomizableOnly)
+				{
+					FuncCodes.KeepGroup(WrapFuncCodeCollection.CUSTOMIZABLE_GROUP);
+				}
+				FIT_richTextBox_Comment.Text = Comment;
 				Text = FormTitle;
 				BuildTree();
 			}
@@ -272,6 +278,7 @@ namespace J1_Editor
 				UserGroupCodes[i].AddRange(source.UserGroupCodes[i]);
 			}
 			Comment = source.Comment;
+			FIT_richTextBox_Comment.Text = Comment;
 			FileName = source.FileName;
 			FileNamePath = source.FileNamePath;
 			FuncCodeName = source.FuncCodeName;
@@ -416,10 +423,11 @@ namespace J1_Editor
 			FIT_richTextBox_Comment.Text = Comment;
 		}
 
-		/// <summary>A list opened from a file (not a backup) goes into the main window's recent files.</summary>
+		/// <summary>Fills the Drive box; a list opened from a file (not a backup) goes into the main window's recent files.</summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
+			FillDriveBox();
 			global::J1_Editor.MainForm main = MdiParent as global::J1_Editor.MainForm;
 			if (main != null && SaveFilePath != "" && !Path.GetExtension(SaveFilePath).Equals(".fbl", StringComparison.OrdinalIgnoreCase))
 			{

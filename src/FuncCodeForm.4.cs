@@ -74,6 +74,17 @@ namespace J1_Editor
 			}
 		}
 
+		/// <summary>
+		/// Lists the stations on the line in the Drive box and selects station NAmpNo when listed;
+		/// a choice there sets NAmpNo, the station of the drive jobs.
+		/// </summary>
+		private void FillDriveBox()
+		{
+			comboBox_INV.Items.AddRange(API.GetConnectionInverterList());
+			comboBox_INV.SelectedIndex = comboBox_INV.Items.Cast<string>().ToList().FindIndex(item => Dialog_FileOrAmp.StationID(item) == NAmpNo);
+			comboBox_INV.SelectedIndexChanged += (s, e) => NAmpNo = Dialog_FileOrAmp.StationID((string)comboBox_INV.SelectedItem);
+		}
+
 		/// <summary>Makes the list read-only and leaves out the drive jobs.</summary>
 		public void ChangeTraceBackMode()
 		{
@@ -155,6 +166,7 @@ namespace J1_Editor
 			TakeValues(drive);
 			Modified = true;
 			RefreshGrid();
+			ShowSelected();
 		}
 
 		/// <summary>Writes the changed codes; a written code loses its change mark, a refused one gets an error mark.</summary>
@@ -407,10 +419,11 @@ namespace J1_Editor
 			return Number(SPD_textBox_ElevatorConst);
 		}
 
-		/// <summary>Motor speed at base frequency in r/min: 120·F04/P01.</summary>
+		/// <summary>Motor speed at base frequency in r/min: 120·F04/P01; NaN when the list lacks them.</summary>
 		private double MotorSpeed()
 		{
-			return 120 * (double)FuncCodes.Values["F04"] / (double)FuncCodes.Values["P01"];
+			decimal f04, p01;
+			return FuncCodes.Values.TryGetValue("F04", out f04) && FuncCodes.Values.TryGetValue("P01", out p01) ? 120 * (double)f04 / (double)p01 : double.NaN;
 		}
 
 		private void ShowSpeed()
