@@ -237,7 +237,7 @@ namespace J1_Editor
 			NewFuncInfoDialog(false);
 		}
 
-		/// <summary>A font dialog; the grid takes the chosen size.</summary>
+		/// <summary>A font dialog; the grid takes the chosen size and its rows the font's height (Mono draws no text in a row too low for it).</summary>
 		public void LET_DataGridView_SetFontSize()
 		{
 			using (FontDialog dialog = new FontDialog { Font = LET_dataGridView.DefaultCellStyle.Font ?? LET_dataGridView.Font })
@@ -245,7 +245,12 @@ namespace J1_Editor
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
 					LET_dataGridView.DefaultCellStyle.Font = new Font(LET_dataGridView.Font.FontFamily, dialog.Font.Size);
-					LET_dataGridView.AutoResizeRows();
+					LET_dataGridView.RowTemplate.Height = LET_dataGridView.DefaultCellStyle.Font.Height + 8;
+					foreach (DataGridViewRow row in LET_dataGridView.Rows)
+					{
+						row.Height = LET_dataGridView.RowTemplate.Height;
+					}
+					LET_dataGridView.AutoResizeColumns();
 				}
 			}
 		}
