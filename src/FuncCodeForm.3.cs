@@ -335,7 +335,7 @@ namespace J1_Editor
 		/// <summary>A print dialog, then the list printed as a table.</summary>
 		public void Print(PageSettings pageSettings, PrinterSettings printerSettings)
 		{
-			using (PrintDocument document = ListDocument(pageSettings, printerSettings))
+			using (PrintDocument document = ListDocument(pageSettings, printerSettings, false))
 			using (PrintDialog dialog = new PrintDialog { Document = document, UseEXDialog = true })
 			{
 				if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -347,7 +347,7 @@ namespace J1_Editor
 
 		public void PrintPreview(PageSettings pageSettings, PrinterSettings printerSettings)
 		{
-			using (PrintDocument document = ListDocument(pageSettings, printerSettings))
+			using (PrintDocument document = ListDocument(pageSettings, printerSettings, true))
 			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document, Size = new Size(800, 600) })
 			{
 				dialog.ShowDialog(this);
@@ -360,23 +360,31 @@ namespace J1_Editor
 			Print(main.PageSettings, main.PrinterSettings);
 		}
 
-		private PrintDocument ListDocument(PageSettings pageSettings, PrinterSettings printerSettings)
+		private PrintDocument ListDocument(PageSettings pageSettings, PrinterSettings printerSettings, bool preview)
 		{
 			PrintDocument document = new PrintDocument { DocumentName = FormTitle, PrinterSettings = printerSettings };
 			document.DefaultPageSettings = pageSettings;
 			int next = 0;
 			document.BeginPrint += (s, e) => next = 0;
-			document.PrintPage += (s, e) => next = PrintPage(e, next);
+			document.PrintPage += (s, e) => next = PrintPage(e, next, preview);
 			return document;
 		}
 
-		/// <summary>Draws the title and the rows from <paramref name="next"/> that fit the page; returns the next row.</summary>
-		private int PrintPage(PrintPageEventArgs e, int next)
+		/// <summary>
+		/// Draws the title and the rows from <paramref name="next"/> that fit the page; returns the next row.
+		/// A printer's page is drawn in points, the preview's in the default unit: Mono places text in the
+		/// device's own unit whatever the page unit, so each drops it in the other's.
+		/// </summary>
+		private int PrintPage(PrintPageEventArgs e, int next, bool preview)
 		{
 			DataGridViewColumn[] columns = { LET_NoColmun, LET_FunctionCodeColmun, LET_SettingColmun, LET_SetAreaColmun, LET_FactoryValColmun, LET_UnitColmun };
 			float[] widths = { 1, 5, 1.5f, 2.5f, 1.5f, 1.2f };
-			e.Graphics.PageUnit = GraphicsUnit.Point;
-			RectangleF area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+			float k = preview ? 1 : 0.72f;
+			if (!preview)
+			{
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+			}
+			RectangleF area = new RectangleF(e.MarginBounds.X * k, e.MarginBounds.Y * k, e.MarginBounds.Width * k, e.MarginBounds.Height * k);
 			float scale = area.Width / widths.Sum();
 			using (Font font = new Font(FontFamily.GenericSansSerif, 9))
 			{
