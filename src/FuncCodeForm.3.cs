@@ -66,12 +66,20 @@ namespace J1_Editor
 			}
 		}
 
-		/// <summary>A right click selects the row under the mouse before the context menu opens.</summary>
+		/// <summary>
+		/// A right click selects the row under the mouse before the context menu opens; on a selected
+		/// row it keeps the selection, which Mono narrows to the clicked row after this event.
+		/// </summary>
 		private void LET_dataGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && !LET_dataGridView.Rows[e.RowIndex].Selected)
 			{
 				LET_dataGridView.CurrentCell = LET_dataGridView.Rows[e.RowIndex].Cells[LET_NoColmun.Index];
+			}
+			else if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+			{
+				DataGridViewRow[] rows = LET_dataGridView.SelectedRows.Cast<DataGridViewRow>().ToArray();
+				BeginInvoke((Action)(() => Array.ForEach(rows, r => r.Selected = true)));
 			}
 		}
 

@@ -248,6 +248,21 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void RightClickOnTheSelectionKeepsItForTheContextMenu()
+		{
+			FuncCodeForm form = NewList();
+			DataGridView grid = Field<DataGridView>(form, "LET_dataGridView");
+			Ui.Run(() =>
+			{
+				Select(form, "F03", "F04", "F05");
+				Rectangle cell = grid.GetCellDisplayRectangle(2, 3, false);
+				typeof(DataGridView).GetMethod("OnMouseDown", Private).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+			});
+			Ui.Run(() => Field<ToolStripMenuItem>(form, "User1ToolStripMenuItem").PerformClick());
+			Assert.Equal(new[] { "F03", "F04", "F05" }, form.UserGroupCodes[0]);
+		}
+
+		[Fact]
 		public void ValuesFailingTheirCheckAreMarkedUntilCleared()
 		{
 			NewList();
