@@ -217,7 +217,8 @@ namespace J1_Editor
 		}
 
 		/// <summary>
-		/// Opens the modeless info box of the selected code (true while it is open), or closes it.
+		/// Opens the modeless info box of the selected code (true while it is open), or closes it;
+		/// the main window's menu item and toolbar button are checked while it is open.
 		/// </summary>
 		public bool NewFuncInfoDialog(bool close)
 		{
@@ -233,8 +234,11 @@ namespace J1_Editor
 			{
 				infoBox = new Form { Text = texts.GetString("Str_InfoTitle"), ClientSize = new Size(340, 110), FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false };
 				infoBox.Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(8) });
+				global::J1_Editor.MainForm main = (global::J1_Editor.MainForm)MdiParent;
 				infoBox.FormClosed += (s, e) => infoBox = null;
+				infoBox.FormClosed += (s, e) => main.FuncCodeInfo_ToolStripMenuItem.Checked = main.FuncCodeInfo_ToolStripButton.Checked = false;
 				infoBox.Show(MdiParent);
+				main.FuncCodeInfo_ToolStripMenuItem.Checked = main.FuncCodeInfo_ToolStripButton.Checked = true;
 				ShowSelected();
 			}
 			return true;

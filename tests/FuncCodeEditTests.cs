@@ -144,6 +144,18 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void InfoMenuItemAndButtonAreCheckedWhileTheBoxIsOpen()
+		{
+			NewList();
+			ToolStripMenuItem item = main.FuncCodeInfo_ToolStripMenuItem;
+			ToolStripButton button = main.FuncCodeInfo_ToolStripButton;
+			Ui.Run(() => { item.PerformClick(); button.PerformClick(); item.PerformClick(); });
+			Assert.True(item.Checked && button.Checked);
+			Ui.Run(() => Application.OpenForms.Cast<Form>().Single(f => f.Text == "Function code info").Close());
+			Assert.False(item.Checked || button.Checked);
+		}
+
+		[Fact]
 		public void FontDialogSetsTheGridSize()
 		{
 			FuncCodeForm form = NewList();
