@@ -66,12 +66,20 @@ namespace J1_Editor
 			}
 		}
 
-		/// <summary>A right click selects the row under the mouse before the context menu opens.</summary>
+		/// <summary>
+		/// A right click selects the row under the mouse before the context menu opens; on a selected
+		/// row it keeps the selection, which Mono narrows to the clicked row after this event.
+		/// </summary>
 		private void LET_dataGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && !LET_dataGridView.Rows[e.RowIndex].Selected)
 			{
 				LET_dataGridView.CurrentCell = LET_dataGridView.Rows[e.RowIndex].Cells[LET_NoColmun.Index];
+			}
+			else if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+			{
+				DataGridViewRow[] rows = LET_dataGridView.SelectedRows.Cast<DataGridViewRow>().ToArray();
+				BeginInvoke((Action)(() => Array.ForEach(rows, r => r.Selected = true)));
 			}
 		}
 
@@ -209,7 +217,8 @@ namespace J1_Editor
 		}
 
 		/// <summary>
-		/// Opens the modeless info box of the selected code (true while it is open), or closes it.
+		/// Opens the modeless info box of the selected code (true while it is open), or closes it;
+		/// the main window's menu item and toolbar button are checked while it is open.
 		/// </summary>
 		public bool NewFuncInfoDialog(bool close)
 		{
@@ -225,8 +234,11 @@ namespace J1_Editor
 			{
 				infoBox = new Form { Text = texts.GetString("Str_InfoTitle"), ClientSize = new Size(340, 110), FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false };
 				infoBox.Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(8) });
+				global::J1_Editor.MainForm main = (global::J1_Editor.MainForm)MdiParent;
 				infoBox.FormClosed += (s, e) => infoBox = null;
+				infoBox.FormClosed += (s, e) => main.FuncCodeInfo_ToolStripMenuItem.Checked = main.FuncCodeInfo_ToolStripButton.Checked = false;
 				infoBox.Show(MdiParent);
+				main.FuncCodeInfo_ToolStripMenuItem.Checked = main.FuncCodeInfo_ToolStripButton.Checked = true;
 				ShowSelected();
 			}
 			return true;
@@ -237,7 +249,7 @@ namespace J1_Editor
 			NewFuncInfoDialog(false);
 		}
 
-		/// <summary>A font dialog; the grid takes the chosen size.</summary>
+		/// <summary>A font dialog; the grid takes the chosen size and its rows the font's height (Mono draws no text in a row too low for it).</summary>
 		public void LET_DataGridView_SetFontSize()
 		{
 			using (FontDialog dialog = new FontDialog { Font = LET_dataGridView.DefaultCellStyle.Font ?? LET_dataGridView.Font })
@@ -245,7 +257,12 @@ namespace J1_Editor
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
 					LET_dataGridView.DefaultCellStyle.Font = new Font(LET_dataGridView.Font.FontFamily, dialog.Font.Size);
-					LET_dataGridView.AutoResizeRows();
+					LET_dataGridView.RowTemplate.Height = LET_dataGridView.DefaultCellStyle.Font.Height + 8;
+					foreach (DataGridViewRow row in LET_dataGridView.Rows)
+					{
+						row.Height = LET_dataGridView.RowTemplate.Height;
+					}
+					LET_dataGridView.AutoResizeColumns();
 				}
 			}
 		}
@@ -330,7 +347,7 @@ namespace J1_Editor
 		/// <summary>A print dialog, then the list printed as a table.</summary>
 		public void Print(PageSettings pageSettings, PrinterSettings printerSettings)
 		{
-			using (PrintDocument document = ListDocument(pageSettings, printerSettings))
+			using (PrintDocument document = ListDocument(pageSettings, printerSettings, false))
 			using (PrintDialog dialog = new PrintDialog { Document = document, UseEXDialog = true })
 			{
 				if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -342,7 +359,7 @@ namespace J1_Editor
 
 		public void PrintPreview(PageSettings pageSettings, PrinterSettings printerSettings)
 		{
-			using (PrintDocument document = ListDocument(pageSettings, printerSettings))
+			using (PrintDocument document = ListDocument(pageSettings, printerSettings, true))
 			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document, Size = new Size(800, 600) })
 			{
 				dialog.ShowDialog(this);
@@ -355,23 +372,31 @@ namespace J1_Editor
 			Print(main.PageSettings, main.PrinterSettings);
 		}
 
-		private PrintDocument ListDocument(PageSettings pageSettings, PrinterSettings printerSettings)
+		private PrintDocument ListDocument(PageSettings pageSettings, PrinterSettings printerSettings, bool preview)
 		{
 			PrintDocument document = new PrintDocument { DocumentName = FormTitle, PrinterSettings = printerSettings };
 			document.DefaultPageSettings = pageSettings;
 			int next = 0;
 			document.BeginPrint += (s, e) => next = 0;
-			document.PrintPage += (s, e) => next = PrintPage(e, next);
+			document.PrintPage += (s, e) => next = PrintPage(e, next, preview);
 			return document;
 		}
 
-		/// <summary>Draws the title and the rows from <paramref name="next"/> that fit the page; returns the next row.</summary>
-		private int PrintPage(PrintPageEventArgs e, int next)
+		/// <summary>
+		/// Draws the title and the rows from <paramref name="next"/> that fit the page; returns the next row.
+		/// A printer's page is drawn in points, the preview's in the default unit: Mono places text in the
+		/// device's own unit whatever the page unit, so each drops it in the other's.
+		/// </summary>
+		private int PrintPage(PrintPageEventArgs e, int next, bool preview)
 		{
 			DataGridViewColumn[] columns = { LET_NoColmun, LET_FunctionCodeColmun, LET_SettingColmun, LET_SetAreaColmun, LET_FactoryValColmun, LET_UnitColmun };
 			float[] widths = { 1, 5, 1.5f, 2.5f, 1.5f, 1.2f };
-			e.Graphics.PageUnit = GraphicsUnit.Point;
-			RectangleF area = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+			float k = preview ? 1 : 0.72f;
+			if (!preview)
+			{
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+			}
+			RectangleF area = new RectangleF(e.MarginBounds.X * k, e.MarginBounds.Y * k, e.MarginBounds.Width * k, e.MarginBounds.Height * k);
 			float scale = area.Width / widths.Sum();
 			using (Font font = new Font(FontFamily.GenericSansSerif, 9))
 			{

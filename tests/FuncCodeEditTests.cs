@@ -143,6 +143,18 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void InfoMenuItemAndButtonAreCheckedWhileTheBoxIsOpen()
+		{
+			NewList();
+			ToolStripMenuItem item = main.FuncCodeInfo_ToolStripMenuItem;
+			ToolStripButton button = main.FuncCodeInfo_ToolStripButton;
+			Ui.Run(() => { item.PerformClick(); button.PerformClick(); item.PerformClick(); });
+			Assert.True(item.Checked && button.Checked);
+			Ui.Run(() => Application.OpenForms.Cast<Form>().Single(f => f.Text == "Function code info").Close());
+			Assert.False(item.Checked || button.Checked);
+		}
+
+		[Fact]
 		public void FontDialogSetsTheGridSize()
 		{
 			FuncCodeForm form = NewList();
@@ -244,6 +256,21 @@ namespace J1_Editor.Tests
 			Assert.Single(Field<DataGridView>(form, "LET_dataGridView").Rows);
 			Assert.Equal("Favourites", node.Text);
 			Assert.Contains("User2=Favourites|F07", File.ReadAllLines(SaveAs("groups.fnc")));
+		}
+
+		[Fact]
+		public void RightClickOnTheSelectionKeepsItForTheContextMenu()
+		{
+			FuncCodeForm form = NewList();
+			DataGridView grid = Field<DataGridView>(form, "LET_dataGridView");
+			Ui.Run(() =>
+			{
+				Select(form, "F03", "F04", "F05");
+				Rectangle cell = grid.GetCellDisplayRectangle(2, 3, false);
+				typeof(DataGridView).GetMethod("OnMouseDown", Private).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+			});
+			Ui.Run(() => Field<ToolStripMenuItem>(form, "User1ToolStripMenuItem").PerformClick());
+			Assert.Equal(new[] { "F03", "F04", "F05" }, form.UserGroupCodes[0]);
 		}
 
 		[Fact]
