@@ -148,6 +148,16 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void ExitSavesSettingsThatWereOnlyReadAsTheirDefaults()
+		{
+			MainForm form = Start();
+			Ui.Run(() => Field<ToolStripButton>(form, "Exit_ToolStripButton").PerformClick());
+			MainSetting.Default.Reload();
+			Assert.Equal("us", MainSetting.Default.SelectLanguage);
+			Assert.NotEqual("", MainSetting.Default.LatestFile_6);
+		}
+
+		[Fact]
 		public void OpenOfAnUnknownExtensionWarnsAndOpensNothing()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "unknown.xyz");

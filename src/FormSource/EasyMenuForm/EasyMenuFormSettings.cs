@@ -5,7 +5,7 @@ namespace J1_Editor.FormSource.EasyMenuForm
 	/// <summary>
 	/// The easy menu's settings, saved per user.
 	/// </summary>
-	public sealed class EasyMenuFormSettings : ApplicationSettingsBase
+	public sealed class EasyMenuFormSettings : J1_Editor.FormSource.MainForm.SettingFile.UserSettings
 	{
 		private static readonly EasyMenuFormSettings defaultInstance = (EasyMenuFormSettings)Synchronized(new EasyMenuFormSettings());
 

@@ -5,7 +5,7 @@ namespace J1_Editor.FormSource.MainForm.SettingFile
 	/// <summary>
 	/// The main window's settings, saved per user.
 	/// </summary>
-	public sealed class MainSetting : ApplicationSettingsBase
+	public sealed class MainSetting : UserSettings
 	{
 		private static readonly MainSetting defaultInstance = (MainSetting)Synchronized(new MainSetting());
 

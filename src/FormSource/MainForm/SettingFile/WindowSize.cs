@@ -6,7 +6,7 @@ namespace J1_Editor.FormSource.MainForm.SettingFile
 	/// <summary>
 	/// The main window's size and place at the last close, saved per user.
 	/// </summary>
-	public sealed class WindowSize : ApplicationSettingsBase
+	public sealed class WindowSize : UserSettings
 	{
 		private static readonly WindowSize defaultInstance = (WindowSize)Synchronized(new WindowSize());
 
