@@ -44,6 +44,18 @@ namespace VGX_Dialog
 			}
 		}
 
+		/// <summary>
+		/// Draws the splash as it shows: the main window shows it before any message loop runs.
+		/// </summary>
+		protected override void SetVisibleCore(bool value)
+		{
+			base.SetVisibleCore(value);
+			if (value)
+			{
+				Application.DoEvents();
+			}
+		}
+
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			closeTimer.Dispose();
