@@ -48,7 +48,7 @@ namespace J1_Editor
 
 		/// <summary>Connection check on or off, its interval in ms, the current station.</summary>
 		public static bool ConnectCheck = true;
-		public static int ConnectCheckInterval = 500;
+		public static int ConnectCheckInterval = 300;
 		public static int CurrentNo = 1;
 		public static bool TouchPanel;
 		public static string Port = "COM1";
