@@ -122,14 +122,19 @@ namespace J1_Editor
 		}
 
 		/// <summary>
-		/// Moves the output frequency toward its target at the rate F07 and F08 give (the time
-		/// from 0 to F03), and records a sample.
+		/// Trips a running drive whose reference is above F03, moves the output frequency toward
+		/// its target at the rate F07 and F08 give (the time from 0 to F03), and records a sample.
 		/// </summary>
 		public void Step()
 		{
 			DateTime now = DateTime.Now;
 			double dt = (now - lastStep).TotalSeconds;
 			lastStep = now;
+			if (RunState != STOP && FreqRef > Code("F03"))
+			{
+				Alarm = ALARM_OVER_FREQUENCY;
+				RunState = STOP;
+			}
 			double target = RunState == FORWARD ? FreqRef : RunState == REVERSE ? -FreqRef : 0;
 			double max = Math.Max(Code("F03"), 1);
 			double accel = Math.Abs(target) > Math.Abs(OutFreq) ? Code("F07") : Code("F08");

@@ -94,6 +94,24 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void ReferenceRaisedAboveMaximumWhileRunningTrips()
+		{
+			MainForm form = Open();
+			TrialRunMainControl panel = TrialRunGlobal.MainControlRef;
+			panel.freqRef.Value = 30;
+			panel.forwardButton.PerformClick();
+			bool tripped = false;
+			Ui.Run(() =>
+			{
+				panel.freqRef.Value = 70;
+				tripped = Ui.WaitFor(() => panel.stateLabel.Text == "Alarm 1");
+			});
+			panel.stopButton.PerformClick();
+			Close(form);
+			Assert.True(tripped);
+		}
+
+		[Fact]
 		public unsafe void TerminalSwitchReachesTheDriveAndOutputsLight()
 		{
 			MainForm form = Open();
