@@ -45,7 +45,7 @@ namespace J1_Editor
 					return -1;
 				}
 				d.Step();
-				double[] s = d.Samples[d.Samples.Count - 1];
+				double[] s = d.Sample();
 				*freq = s[0];
 				*current = s[1];
 				*bits = (int)s[2];

@@ -21,6 +21,9 @@ namespace J1_Editor
 		/// <summary>Samples kept for trace-back.</summary>
 		public const int SAMPLE_COUNT = 200;
 
+		/// <summary>Time between trace-back samples in ms: the period the record declares (RtmWaveInfo.Period).</summary>
+		public const int SAMPLE_PERIOD = 100;
+
 		public int nNo;
 		public int nID;
 		public string Model = "";
@@ -43,6 +46,7 @@ namespace J1_Editor
 		public readonly List<double[]> Samples = new List<double[]>();
 
 		private DateTime lastStep = DateTime.Now;
+		private DateTime nextSample = DateTime.Now.AddMilliseconds(SAMPLE_PERIOD);
 
 		public static readonly List<SimDrive> Stations = new List<SimDrive>();
 
@@ -122,12 +126,35 @@ namespace J1_Editor
 		}
 
 		/// <summary>
-		/// Trips a running drive whose reference is above F03, moves the output frequency toward
-		/// its target at the rate F07 and F08 give (the time from 0 to F03), and records a sample.
+		/// Moves the drive on to now, recording a sample at each sample period on the way.
 		/// </summary>
 		public void Step()
 		{
 			DateTime now = DateTime.Now;
+			for (; nextSample <= now; nextSample = nextSample.AddMilliseconds(SAMPLE_PERIOD))
+			{
+				Step(nextSample);
+				Samples.Add(Sample());
+				if (Samples.Count > SAMPLE_COUNT)
+				{
+					Samples.RemoveAt(0);
+				}
+			}
+			Step(now);
+		}
+
+		/// <summary>The present sample: output frequency, current, run/alarm bits.</summary>
+		public double[] Sample()
+		{
+			return new double[] { OutFreq, Current, (RunState != STOP ? 1 : 0) | (Alarm != 0 ? 2 : 0) };
+		}
+
+		/// <summary>
+		/// Trips a running drive whose reference is above F03 and moves the output frequency toward
+		/// its target, up to <paramref name="now"/>, at the rate F07 and F08 give (the time from 0 to F03).
+		/// </summary>
+		private void Step(DateTime now)
+		{
 			double dt = (now - lastStep).TotalSeconds;
 			lastStep = now;
 			if (RunState != STOP && FreqRef > Code("F03"))
@@ -153,11 +180,6 @@ namespace J1_Editor
 				RunHours += dt / 3600;
 			}
 			Y = (RunState != STOP ? 0x01 : 0) | (Alarm != 0 ? 0x02 : 0) | (OutFreq != 0 && OutFreq == target ? 0x04 : 0);
-			Samples.Add(new double[] { OutFreq, Current, (RunState != STOP ? 1 : 0) | (Alarm != 0 ? 2 : 0) });
-			if (Samples.Count > SAMPLE_COUNT)
-			{
-				Samples.RemoveAt(0);
-			}
 		}
 
 		/// <summary>Status word M23 (run/alarm bits), M24 (output frequency x100), M25 (input terminals).</summary>
