@@ -849,6 +849,14 @@ namespace J1_Editor
 
 		private void CustomizableLogic_ToolBox_ToolStripButton_Click(object sender, EventArgs e)
 		{
+			if (IsToolBoxVisible())
+			{
+				m_toolBox.Hide();
+			}
+			else
+			{
+				m_toolBox.Show(dockPanel);
+			}
 			updateCustomizableLogicUIMask();
 		}
 

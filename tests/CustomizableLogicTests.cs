@@ -71,6 +71,22 @@ namespace J1_Editor.Tests
 		}
 
 		[Fact]
+		public void ToolBoxButtonShowsTheClosedToolBoxAndHidesItAgain()
+		{
+			MainForm main = Start();
+			NewProject(main);
+			main.GetToolBoxInstance().Pane.CloseActiveContent();
+			ToolStripButton button = Button(main, "CustomizableLogic_ToolBox_ToolStripButton");
+			button.PerformClick();
+			bool shown = main.IsToolBoxVisible() && button.Checked;
+			button.PerformClick();
+			bool hidden = !main.IsToolBoxVisible() && !button.Checked;
+			End(main);
+			Assert.True(shown);
+			Assert.True(hidden);
+		}
+
+		[Fact]
 		public void SaveAsOpenAndSaveInPlace()
 		{
 			MainForm main = Start();
