@@ -12,9 +12,9 @@ namespace CsPcUI
 	{
 		public class StartUpInfo
 		{
-			/// <summary>Whether a new project window opens when the program starts.</summary>
+			/// <summary>Whether the customizable logic startup dialog shows when the program starts.</summary>
 			public bool IsStartUp;
-			/// <summary>The model of that project.</summary>
+			/// <summary>The model of a project made from these settings (CustomizableLogicForm_Making_Startup).</summary>
 			public CustomizableLogicInverterInfo Inverter = new CustomizableLogicInverterInfo();
 		}
 
