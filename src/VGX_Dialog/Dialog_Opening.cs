@@ -59,7 +59,10 @@ namespace VGX_Dialog
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			closeTimer.Dispose();
-			current = null;
+			if (current == this)
+			{
+				current = null;
+			}
 			base.OnFormClosed(e);
 		}
 	}
