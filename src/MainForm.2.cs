@@ -803,18 +803,21 @@ namespace J1_Editor
 		{
 			this.timerOnline.Stop();
 			string text = "";
-			if (this.currentConnect != null)
+			// The polling thread changes currentConnect and additionalInfo, so each is read once.
+			J1_Editor.FormSource.ConnectionForm.ConnectViewDataLine line = this.currentConnect;
+			ConnectionStatus status;
+			if (line != null)
 			{
 				// State 2 together with a processing flag for this connection shows the processing
-				// text instead of the plain state text. The ContainsKey test avoids a lookup of an
-				// ID that has no entry.
-				if (this.currentConnect.nState == 2 && this.additionalInfo.ContainsKey(this.currentConnect.nID) && this.additionalInfo[this.currentConnect.nID].isProcessing)
+				// text instead of the plain state text. TryGetValue skips an ID that has no
+				// entry.
+				if (line.nState == 2 && this.additionalInfo.TryGetValue(line.nID, out status) && status.isProcessing)
 				{
-					text = string.Format(J1_Editor.Properties.Resources.Str_StatusHeader, this.currentConnect.nNo) + J1_Editor.Properties.Resources.Str_StatusConnectedAndProcessing;
+					text = string.Format(J1_Editor.Properties.Resources.Str_StatusHeader, line.nNo) + J1_Editor.Properties.Resources.Str_StatusConnectedAndProcessing;
 				}
 				else
 				{
-					text = string.Format(J1_Editor.Properties.Resources.Str_StatusHeader, this.currentConnect.nNo) + this.currentConnect.getDispState();
+					text = string.Format(J1_Editor.Properties.Resources.Str_StatusHeader, line.nNo) + line.getDispState();
 				}
 				this.label_OnlineStatus.Text = text;
 			}

@@ -29,7 +29,7 @@ namespace J1_Editor
 		//2011/05/24 メインフォームからの要求を非同期通信に反映するため
 		private object m_cComLock = new object();
 
-		System.Collections.Generic.Dictionary<int, ConnectionStatus> additionalInfo = new System.Collections.Generic.Dictionary<int, ConnectionStatus>();
+		System.Collections.Concurrent.ConcurrentDictionary<int, ConnectionStatus> additionalInfo = new System.Collections.Concurrent.ConcurrentDictionary<int, ConnectionStatus>();
 
 		private WrapFuncCodeCollection funcCodeCollection = new WrapFuncCodeCollection();
 		private CustomizableLogicToolBox m_toolBox = new CustomizableLogicToolBox();
@@ -734,7 +734,7 @@ namespace J1_Editor
 
 									if (additionalInfo.ContainsKey(currentConnect.nID))
 									{
-										additionalInfo.Remove(currentConnect.nID);
+										additionalInfo.TryRemove(currentConnect.nID, out _);
 									}
 								}
 							}
@@ -752,7 +752,7 @@ namespace J1_Editor
 									ConnectionStatus newStatus = new ConnectionStatus();
 									newStatus.isAlarm = false;
 									newStatus.isProcessing = false;
-									additionalInfo.Add(currentConnect.nID, newStatus);
+									additionalInfo.TryAdd(currentConnect.nID, newStatus);
 								}
 
 								if ((pcAlarm & 0x01) == 0x01)
@@ -788,7 +788,7 @@ namespace J1_Editor
 								// again.
 								if (additionalInfo.ContainsKey(currentConnect.nID))
 								{
-									additionalInfo.Remove(currentConnect.nID);
+									additionalInfo.TryRemove(currentConnect.nID, out _);
 								}
 							}
 						}
@@ -809,15 +809,18 @@ namespace J1_Editor
 			// A non-empty label is cleared on the next tick, and the text is set again on the tick
 			// after that. While an alarm persists, the label alternates between text and blank on
 			// each tick.
-			if (label_AlarmStatus.Text != "" || currentConnect == null || !additionalInfo.ContainsKey(currentConnect.nID))
+			// The polling thread changes currentConnect and additionalInfo, so each is read once.
+			J1_Editor.FormSource.ConnectionForm.ConnectViewDataLine line = currentConnect;
+			ConnectionStatus status;
+			if (label_AlarmStatus.Text != "" || line == null || !additionalInfo.TryGetValue(line.nID, out status))
 			{
 				label_AlarmStatus.Text = "";
 				return;
 			}
 
-			if (additionalInfo[currentConnect.nID].isAlarm)
+			if (status.isAlarm)
 			{
-				label_AlarmStatus.Text = String.Format(Properties.Resources.Str_StatusAlarmExist, currentConnect.nNo);
+				label_AlarmStatus.Text = String.Format(Properties.Resources.Str_StatusAlarmExist, line.nNo);
 			}
 
 
