@@ -326,7 +326,7 @@ namespace J1_Editor
 
             //拡張子でエディタを起動する
             string ext = System.IO.Path.GetExtension(filepath);
-            if (ext != null) {
+            if (!string.IsNullOrEmpty(ext)) {
 				// The leading dot is removed and the result is upper-cased below, so matching
 				// ignores case, as in ".fnc" becoming "fnc" and then "FNC".
 				ext = ext.Substring(".".Length, ext.Length - ".".Length);

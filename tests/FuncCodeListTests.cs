@@ -193,6 +193,10 @@ namespace J1_Editor.Tests
 			Ui.Run(() => Call("toolStripMenuItem_LatestFile2_Click"));
 			Assert.NotEmpty(Ui.Messages);
 			Assert.Equal("NoFile", MainSetting.Default.LatestFile_2);
+			MainSetting.Default.LatestFile_2 = Path.Combine(dir, "no-extension");
+			Ui.Run(() => Call("toolStripMenuItem_LatestFile2_Click"));
+			Assert.Equal(new[] { Properties.Resources.WarnMsg_FileOpen }, Ui.Messages);
+			Assert.Equal("NoFile", MainSetting.Default.LatestFile_2);
 			Assert.Equal(3, Lists.Length);
 		}
 
