@@ -129,6 +129,7 @@ namespace J1_Editor.Tests
 				Assert.True(f.IsDisposed);
 				Assert.Equal(new[] { "The drive monitor list " + p + " is missing or could not be read." }, Ui.Messages);
 			}
+			new IOMonitorDataCollection(path + ".none").Dispose();
 		}
 	}
 }

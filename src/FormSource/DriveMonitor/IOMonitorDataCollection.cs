@@ -699,7 +699,8 @@ namespace J1_Editor.FormSource.DriveMonitor
 		/// <param name="disposing">マネージ，アンマネージ双方のリソースを解放するための判定フラグ</param>
 		protected virtual void Dispose( bool disposing )
 		{
-			// Repeated Dispose calls return here so the lists are not cleared twice.
+			// Repeated Dispose calls return here so the lists are not cleared twice. Without the
+			// file the lists were never made, so each is cleared only if it exists.
 			if(gDisposed)
 			{
 				return;
@@ -711,15 +712,15 @@ namespace J1_Editor.FormSource.DriveMonitor
 				// ここにマネージリソースを解放する記述
 				gHandle.Dispose();
 				
-				dataList.Clear();
+				dataList?.Clear();
 				dataList = null;
-				allInputDataList.Clear();
+				allInputDataList?.Clear();
 				allInputDataList = null;
-				allOutputDataList.Clear();
+				allOutputDataList?.Clear();
 				allOutputDataList = null;
-				allInputAnalogDataList.Clear();
+				allInputAnalogDataList?.Clear();
 				allInputAnalogDataList = null;
-				allOutputAnalogDataList.Clear();
+				allOutputAnalogDataList?.Clear();
 				allOutputAnalogDataList = null;
 			}
 			
