@@ -310,7 +310,8 @@ namespace J1_Editor {
 			}
 
 			//従来のREADINVMODEL取得に対応
-			if (MainSetting.Default.CurrentInv == "")
+			// A model without ":n" is always scanned, so the model of an earlier file is not kept.
+			if (sInvInfo.Length < 2 || MainSetting.Default.CurrentInv == "")
 			{
 				Char[] cInfoSeq = invName.ToCharArray();
 				int nEndBasePos = 0;

@@ -130,6 +130,10 @@ namespace J1_Editor.Tests
 			Open(form, csv);
 			Assert.Equal(new[] { Properties.Resources.WarnMsg_NotScheduleFile }, Ui.Messages);
 			Assert.Empty(Traces(form));
+			// A model without ":n" is read by the older scan, not left at the model set before.
+			FormSource.MainForm.SettingFile.MainSetting.Default.CurrentInv = "J1-B";
+			Open(form, WriteTrace("old.tb1", RealTimeTraceForm.TRACE_MODE.TBM, "J1-A"));
+			Assert.NotEqual("J1-B", FormSource.MainForm.SettingFile.MainSetting.Default.CurrentInv);
 			Stop(form);
 		}
 
