@@ -158,7 +158,7 @@ namespace J1_Editor {
 					int i = 0;
 					string strOldPath = "";
 					string[] strOldPath2 = thisDialog.FileName.ToString().Split('\\');
-					for (i = 0; i < strOldPath2.Length - 2; i++){
+					for (i = 0; i < strOldPath2.Length - 1; i++){
 						strOldPath += strOldPath2[i] + "\\";
 					}
 					MainSetting.Default.OpenDirectory = strOldPath;
