@@ -434,7 +434,7 @@ namespace J1_Editor
 					funcCodeForm.NAmpNo = 0;
 					int num2 = funcCodeForm.InitForm(0, isDriveSearchInverter);
 					// InitForm results: -1 disposes the form silently, 0 shows it as an MDI child,
-					// 3 means file not found, and 1 or any other value means an illegal file.
+					// 1 means file not found, and 3 or any other value means an illegal file.
 					switch (num2)
 					{
 					case -1:
@@ -448,13 +448,13 @@ namespace J1_Editor
 						funcCodeForm.Show();
 						break;
 					case 1:
-						Common.dispWarning(J1_Editor.Properties.Resources.WarnMsg_IllegalFile);
+						Common.dispWarning(J1_Editor.Properties.Resources.WarnMsg_FileNotFound);
 						funcCodeForm.Dispose();
 						break;
 					default:
 						if (num2 == 3)
 						{
-							Common.dispWarning(J1_Editor.Properties.Resources.WarnMsg_FileNotFound);
+							Common.dispWarning(J1_Editor.Properties.Resources.WarnMsg_IllegalFile);
 						}
 						else
 						{

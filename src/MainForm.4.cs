@@ -544,11 +544,11 @@ namespace J1_Editor
                             frm.Show();
                             break;
                         case 1:
-                            Common.dispWarning(Properties.Resources.WarnMsg_IllegalFile);
+                            Common.dispWarning(Properties.Resources.WarnMsg_FileNotFound);
                             frm.Dispose();
                             break;
                         case 3:
-                            Common.dispWarning(Properties.Resources.WarnMsg_FileNotFound);
+                            Common.dispWarning(Properties.Resources.WarnMsg_IllegalFile);
                             frm.Dispose();
                             break;
                         case 13:

@@ -106,11 +106,11 @@ namespace J1_Editor {
 								fm.Show();
 								break;
 							case (int)FormSource.FunctionCode.FuncCodeForm.st_Function_Err.err_FilePath_No_Exist:
-								Common.dispWarning(Properties.Resources.WarnMsg_IllegalFile);
+								Common.dispWarning(Properties.Resources.WarnMsg_FileNotFound);
 								fm.Dispose();
 								break;
 							case (int)FormSource.FunctionCode.FuncCodeForm.st_Function_Err.err_Illegal_File:
-								Common.dispWarning(Properties.Resources.WarnMsg_FileNotFound);
+								Common.dispWarning(Properties.Resources.WarnMsg_IllegalFile);
 								fm.Dispose();
 								break;
 							// No message is shown here for a verification failure.
