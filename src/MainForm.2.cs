@@ -468,7 +468,8 @@ namespace J1_Editor
 			}
 			catch (Exception ex2)
 			{
-				ex2.Message.ToString();
+				Common.dispError(ex2.Message);
+				dialog_Initialization.Dispose();
 			}
 		}
 		private void Open_ToolStripButton_Click(object sender, EventArgs e)
