@@ -99,6 +99,7 @@ namespace J1_Editor
 			catch
 			{
 			}
+			key?.Close();
 			str2 = str2 + str;
 			str2 = str2 + " Brilanix Electric Co., Ltd.\nAll right reserved.";
 			// The file version is read from the running assembly, not the registry, so it matches
@@ -536,6 +537,7 @@ namespace J1_Editor
 						if (num > 4)
 						{
 							Common.dispWarning(J1_Editor.Properties.Resources.WarnMsg_FunccodeOpenDialog);
+							openFileDialog.Dispose();
 							return;
 						}
 						bool isBackUpFile = false;
@@ -610,6 +612,7 @@ namespace J1_Editor
 					{
 						Common.dispWarning(J1_Editor.Properties.Resources.WarnMsg_FileOpen);
 					}
+					openFileDialog.Dispose();
 					return;
 				}
 				nNo = 0;
@@ -640,6 +643,7 @@ namespace J1_Editor
 				openFileDialog.Dispose();
 				return;
 			}
+			openFileDialog.Dispose();
 		}
 		private void EasyMenu_ToolStripButton_Click(object sender, EventArgs e)
 		{

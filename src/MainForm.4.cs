@@ -439,6 +439,7 @@ namespace J1_Editor
             catch
             {
                 Common.dispWarning(Properties.Resources.WarnMsg_TargetInverterNotFound);
+                diaFileOrAmp.Dispose();
                 return false;
             }
 
@@ -490,12 +491,16 @@ namespace J1_Editor
                     //  2. それ以外なら中断する
                     if (diaInit.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     {
+                        diaInit.Dispose();
+                        diaFileOrAmp.Dispose();
                         return false;
                     }
 
                     //  3. ファイルパスが無ければ中断する
                     if (diaInit.FilePath == "")
                     {
+                        diaInit.Dispose();
+                        diaFileOrAmp.Dispose();
                         return false;
                     }
 

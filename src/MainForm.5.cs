@@ -476,9 +476,11 @@ namespace J1_Editor {
 						// インバータ選択画面でCancelが押された場合は終了する
 						if (DialogResult.Cancel == dlg.ShowDialog())
 						{
+							dlg.Dispose();
 							this.Cursor = Cursors.Default;
 							return false;
 						}
+						dlg.Dispose();
 					}
 					this.Cursor = Cursors.Default;
 					bool bFind = false;

@@ -525,6 +525,7 @@ namespace J1_Editor
 			openFileDialog.Filter = Properties.Resources.OpenDlg_Filter_CSV_Files_Name + Properties.Resources.OpenDlg_Filter_CSV_Files_Filter;
 			if (openFileDialog.ShowDialog(this) != DialogResult.OK)
 			{
+				openFileDialog.Dispose();
 				return;
 			}
 			// The extension is taken after the last dot and compared case-insensitively; a name
@@ -533,11 +534,13 @@ namespace J1_Editor
 			if (array[array.Length - 1].ToLower() != "csv")
 			{
 				Common.dispWarning(Properties.Resources.WarnMsg_FailureImport);
+				openFileDialog.Dispose();
 				return;
 			}
 			// The folder is remembered only after a successful import.
 			if (!FuncCodeForm_CsvImport(openFileDialog.FileName))
 			{
+				openFileDialog.Dispose();
 				return;
 			}
 			int num = 0;
@@ -551,6 +554,7 @@ namespace J1_Editor
 				num++;
 			}
 			FormSource.MainForm.SettingFile.MainSetting.Default.OpenDirectory = text;
+			openFileDialog.Dispose();
 		}
 
 		private void Close_ToolStripMenuItem_Click(object sender, EventArgs e)
